@@ -1,0 +1,9 @@
+namespace MelveRo.Model.DTO.CubeDTO
+{
+    /// <summary>
+    /// Has no members.
+    /// </summary>
+    public class MultiFormTableDTO
+    {
+    }
+}

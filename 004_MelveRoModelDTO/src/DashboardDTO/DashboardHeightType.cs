@@ -1,0 +1,14 @@
+using System.Diagnostics.CodeAnalysis;
+
+namespace MelveRo.Model.DTO.DashboardDTO
+{
+    [ExcludeFromCodeCoverage]
+    public enum DashboardHeightType
+    {
+        /// <summary>
+        /// Pixel is 0, so an unset height type reads as Pixel.
+        /// </summary>
+        Pixel,
+        Auto
+    }
+}

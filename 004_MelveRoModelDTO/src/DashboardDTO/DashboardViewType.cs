@@ -1,0 +1,15 @@
+using System.Diagnostics.CodeAnalysis;
+
+namespace MelveRo.Model.DTO.DashboardDTO
+{
+    [ExcludeFromCodeCoverage]
+    public enum DashboardViewType
+    {
+        /// <summary>
+        /// Unknown is 0, so an unset view type reads as Unknown.
+        /// </summary>
+        Unknown,
+        Design,
+        View
+    }
+}

@@ -1,0 +1,14 @@
+using System.Diagnostics.CodeAnalysis;
+
+namespace MelveRo.Model.DTO.DataFormDTO
+{
+    [ExcludeFromCodeCoverage]
+    public enum DataTableFilterOperatorType
+    {
+        /// <summary>
+        /// And is 0, so an unset operator reads as And.
+        /// </summary>
+        And,
+        Or
+    }
+}

@@ -1,0 +1,14 @@
+using System.Diagnostics.CodeAnalysis;
+
+namespace MelveRo.Model.DTO.DataFormDTO
+{
+    [ExcludeFromCodeCoverage]
+    public enum DataTableType
+    {
+        /// <summary>
+        /// Folder is 0, so an unset table type reads as Folder.
+        /// </summary>
+        Folder,
+        DataTable
+    }
+}

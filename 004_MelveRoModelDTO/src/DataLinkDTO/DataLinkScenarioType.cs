@@ -1,0 +1,15 @@
+using System.Diagnostics.CodeAnalysis;
+
+namespace MelveRo.Model.DTO.DataLinkDTO
+{
+    [ExcludeFromCodeCoverage]
+    public enum DataLinkScenarioType
+    {
+        /// <summary>
+        /// All is 0, so an unset scenario type reads as All.
+        /// </summary>
+        All,
+        Actual,
+        Planned
+    }
+}

@@ -1,0 +1,7 @@
+using MelveRo.Infrastructure.DTO.InfrastructureDTO;
+namespace MelveRo.Model.DTO.DataTableDTO;
+
+public class PossibleDataTableForDataFormDTQ : QueryDTO
+{
+	public bool IncludeDimenssionTables { get; set; }
+}

@@ -1,0 +1,16 @@
+using System.Diagnostics.CodeAnalysis;
+
+namespace MelveRo.Model.DTO.ExplorerDTO
+{
+    [ExcludeFromCodeCoverage]
+    public enum FolderType
+    {
+        /// <summary>
+        /// Values are negative (Objects -1, Favorites -2, Recents -3), so a default zero matches
+        /// none.
+        /// </summary>
+        Objects = -1,
+        Favorites = -2,
+        Recents = -3,
+    }
+}

@@ -1,0 +1,5 @@
+namespace Torvadex.Torvadex.VO.Administration {
+	public enum MemberLinkType {
+		Attribute = 0
+	}
+}

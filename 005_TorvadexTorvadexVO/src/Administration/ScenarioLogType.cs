@@ -1,0 +1,6 @@
+namespace Torvadex.Torvadex.VO.Administration {
+	public enum ScenarioLogType {
+		COPY = 1,
+		SIMULATION = 2
+	}
+}

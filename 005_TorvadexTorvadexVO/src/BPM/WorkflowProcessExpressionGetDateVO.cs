@@ -1,0 +1,6 @@
+namespace Torvadex.Torvadex.VO.BPM
+{
+    public class WorkflowProcessExpressionGetDateVO : WorkflowProcessExpressionItemVO
+    {
+    }
+}

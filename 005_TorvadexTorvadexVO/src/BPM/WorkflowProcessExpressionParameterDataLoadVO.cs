@@ -1,0 +1,9 @@
+namespace Torvadex.Torvadex.VO.BPM
+{
+    public class WorkflowProcessExpressionParameterDataLoadVO : WorkflowProcessExpressionItemVO
+    {
+        public string Name { get; set; }
+
+        public int ApplicationCode { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace Torvadex.Torvadex.VO.BPM {
+	public enum WorkflowProcessExpressionResponsibleType {
+		Previous = 0,
+		Current = 1,
+		Next = 2
+	}
+}

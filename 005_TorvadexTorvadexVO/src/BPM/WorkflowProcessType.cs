@@ -1,0 +1,6 @@
+namespace Torvadex.Torvadex.VO.BPM {
+	public enum WorkflowProcessType {
+		Process = 0,
+		Folder = 1
+    }
+}

@@ -1,0 +1,8 @@
+namespace Torvadex.Torvadex.VO.DataLoad {
+	public enum DataLoadColumnType {
+		Code = 0,
+		Description,
+		Attribute,
+		Hierarchy
+	}
+}

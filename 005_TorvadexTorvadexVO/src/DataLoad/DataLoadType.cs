@@ -1,0 +1,6 @@
+namespace Torvadex.Torvadex.VO.DataLoad {
+	public enum DataLoadType {
+		Dimension = 0,
+		Fact = 1
+	}
+}

@@ -1,0 +1,10 @@
+namespace Torvadex.Torvadex.VO.DataLoad {
+	public enum DataTableColumnViewType {
+		Select = 0,
+		Min,
+		Max,
+		Sum,
+		Average,
+		Count
+	}
+}

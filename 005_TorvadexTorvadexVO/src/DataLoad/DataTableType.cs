@@ -1,0 +1,6 @@
+namespace Torvadex.Torvadex.VO.DataLoad {
+	public enum DataTableType {
+		Folder = 0,
+		DataTable = 1
+	}
+}

@@ -1,0 +1,6 @@
+namespace Torvadex.Torvadex.VO.DataWarehouse {
+	public enum ModelFilterType {
+		Model = 0,
+		Security = 1
+	}
+}

@@ -1,0 +1,6 @@
+namespace Torvadex.Torvadex.VO.DataWarehouse {
+	public enum ModelQueryType {
+		Query = 0,
+		Folder = 1
+	}
+}

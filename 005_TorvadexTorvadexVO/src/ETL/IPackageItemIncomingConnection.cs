@@ -1,0 +1,7 @@
+namespace Torvadex.Torvadex.VO.ETL {
+	public interface IPackageItemIncomingConnection {
+
+		PackageItemConnectionVO IncomingConnection { get; set; }
+		PackageItemVO IncomingItem { get; }
+	}
+}

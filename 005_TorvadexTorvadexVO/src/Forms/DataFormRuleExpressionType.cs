@@ -1,0 +1,6 @@
+namespace Torvadex.Torvadex.VO.Forms {
+	public enum DataFormRuleExpressionType 
+	{
+		SQL = 0
+	}
+}

@@ -1,0 +1,5 @@
+namespace Torvadex.Torvadex.VO.Forms {
+	public enum MultiFormExcelEventsType {
+		PageChange = 0
+	}
+}

@@ -1,0 +1,7 @@
+namespace Torvadex.Torvadex.VO.Forms {
+	public enum MultiFormSourceActionType {
+		None = default(int),
+		Task,
+		Instance
+	}
+}

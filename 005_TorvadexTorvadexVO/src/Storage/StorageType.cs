@@ -1,0 +1,10 @@
+namespace Torvadex.Torvadex.VO.Storage
+{
+    /// <summary>
+    /// No member has zero, so a default value matches no storage type.
+    /// </summary>
+    public enum StorageType
+    {
+        AzureBlobStorage = 1
+    }
+}

@@ -1,0 +1,1 @@
+namespace Torvadex.Torvadex.VO.Storage { public class StorageVO { public int Code { get; set; } public StorageType Type { get; set; } public string Name { get; set; } public string Configuration { get; set; } } }
