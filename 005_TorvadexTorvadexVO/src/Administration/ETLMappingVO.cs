@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using Torvadex.Torvadex.Resources.Enum;
 
 namespace Torvadex.Torvadex.VO.Administration
 {

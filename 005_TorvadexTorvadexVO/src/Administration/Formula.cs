@@ -8,7 +8,6 @@ using Torvadex.Torvadex.VO.Forms;
 using System.Runtime.Serialization;
 using Torvadex.Torvadex.VO.Consolidation;
 using Torvadex.Torvadex.Resources;
-using Torvadex.Torvadex.VO.Interface;
 
 namespace Torvadex.Torvadex.VO.Administration
 {

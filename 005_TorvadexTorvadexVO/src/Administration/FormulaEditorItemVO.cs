@@ -18,7 +18,7 @@ namespace Torvadex.Torvadex.VO.Administration
         public System.Drawing.Color BackgroundColor { get; set; }
         public System.Drawing.Color SelectionColor { get; set; }
         public Boolean IsSelected { get; set; }
-        public Resources.Enum.FormulaSpecialEditorItemType ItemType { get; set; }
+        public FormulaSpecialEditorItemType ItemType { get; set; }
 
         /// <summary>
         /// A new item starts neither selected nor deleted.

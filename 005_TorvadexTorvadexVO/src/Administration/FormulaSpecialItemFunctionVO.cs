@@ -1,17 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Text;
-using Torvadex.Framework.Core.Ast.Calc;
-using Torvadex.Framework.Core.Ast.Expr;
-using Torvadex.Framework.Object.Database;
-using Torvadex.Framework.Object.Model;
-using Torvadex.Framework.Serializable;
 using Torvadex.Torvadex.VO.Administration;
-using Torvadex.LormeBex.Core.VO;
-using Torvadex.LormeBex.Core.VO.ConfigurationTool;
-using Torvadex.LormeBex.Core.VO.GAL;
-using Torvadex.LormeBex.Core.VO.UBSi;
-using Torvadex.LormeBex.Engines.Formulas;
 
 namespace Torvadex.Torvadex.VO.Administration
 {

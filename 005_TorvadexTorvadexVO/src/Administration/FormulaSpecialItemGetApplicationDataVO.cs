@@ -2,15 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Newtonsoft.Json;
-using Torvadex.Torvadex.VO.Acl;
-using Torvadex.LormeBex.Acl.Constants;
-using Torvadex.LormeBex.Application.FW.Dto.GetDataTableContent;
-using Torvadex.LormeBex.Application.FW.Service.FormulaDefinition;
-using Torvadex.LormeBex.Core.FW.GetData;
-using Torvadex.LormeBex.Core.VO;
-using Torvadex.LormeBex.Core.VO.ApplicationModels.Dimensions;
-using Torvadex.LormeBex.Core.VO.Administration;
-using Torvadex.LormeBex.Core.VO.Formula;
 
 namespace Torvadex.Torvadex.VO.Administration
 {

@@ -2,12 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using Newtonsoft.Json;
-using Torvadex.Torvadex.VO.Acl;
-using Torvadex.LormeBex.Acl.Constants;
-using Torvadex.LormeBex.Application.FW.Dto.GetDataTableContent;
-using Torvadex.LormeBex.Application.FW.Service.FormulaDefinition;
-using Torvadex.LormeBex.Core.FW.GetData;
-using Torvadex.LormeBex.Core.VO;
 
 namespace Torvadex.Torvadex.VO.Administration
 {

@@ -2,11 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Text;
 using System.Xml.Schema;
-using Torvadex.Torvadex.VO.Acl;
-using Torvadex.LormeBex.Core.VO;
-using Torvadex.LormeBex.Core.VO.ApplicationModels.Dimensions;
-using Torvadex.LormeBex.Core.VO.UBSi.Dimensions;
-using Torvadex.LormeBex.Core.VO.UBSi.Engines;
 
 namespace Torvadex.Torvadex.VO.Administration
 {

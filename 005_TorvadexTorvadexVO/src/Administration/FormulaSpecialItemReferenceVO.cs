@@ -63,7 +63,7 @@ namespace Torvadex.Torvadex.VO.Administration
         {
             StringBuilder sb = new StringBuilder();
 
-            if (this.Type == FormulaSpecialItemReferenceType.Torvadex)
+            if (this.Type == FormulaSpecialItemReferenceType.Numeric)
             {
                 // Percentage references are wrapped as "( [r,c] / 100 )" so the value is scaled
                 // before use.

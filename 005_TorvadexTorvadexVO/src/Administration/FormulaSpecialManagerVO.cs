@@ -1,6 +1,5 @@
 namespace Torvadex.Torvadex.VO.Administration
 {
-    using Torvadex.Torvadex.VO.Administration;
     using System;
     using System.Collections.Generic;
     using System.Runtime.Serialization;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using System.Text.RegularExpressions;
-using Torvadex.Torvadex.Resources.Administration;
 
 namespace Torvadex.Torvadex.VO.Administration
 {

@@ -1,7 +1,6 @@
 using Torvadex.Torvadex.VO.Forms;
 using System;
 using System.Collections.Generic;
-using Torvadex.Torvadex.Resources.Translation;
 
 namespace Torvadex.Torvadex.VO.Administration
 {

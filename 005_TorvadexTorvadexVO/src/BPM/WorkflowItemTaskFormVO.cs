@@ -1,6 +1,5 @@
 namespace Torvadex.Torvadex.VO.BPM
 {
-    using Torvadex.Torvadex.VO;
     using Newtonsoft.Json;
     using System;
     using System.Collections.Generic;

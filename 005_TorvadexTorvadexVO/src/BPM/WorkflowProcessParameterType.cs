@@ -12,6 +12,9 @@ namespace Torvadex.Torvadex.VO.BPM {
 		Action = 9,
 		Boolean = 10,
 		File = 11,
-		FileName = 12
+		FileName = 12,
+		ListOfMembers = 13,
+		Numeric = 14,
+		List = 15
 	}
 }

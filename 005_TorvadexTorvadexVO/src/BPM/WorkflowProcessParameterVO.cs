@@ -48,7 +48,7 @@ namespace Torvadex.Torvadex.VO.BPM
 		/// Defini o tipo de parametro como linha da tabela de dados.
 		/// </summary>
 		/// <param name="dataTable">Tabela de dados</param>
-		public void SetTypeDataTableRow(Torvadex.Torvadex.VO.DataLoad.DataTableVO dataTable)
+		public void SetTypeDataTableRow(global::Torvadex.Torvadex.VO.DataLoad.DataTableVO dataTable)
 		{
 			Type = WorkflowProcessParameterType.DataTableRow;
 			SubType = dataTable.Code.ToString();

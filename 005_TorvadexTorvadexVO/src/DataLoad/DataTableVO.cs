@@ -326,13 +326,13 @@ namespace Torvadex.Torvadex.VO.DataLoad
         }
 
         /// <summary>
-        /// A link is a hierarchy only if it is a Lookup with exactly one lookup column and its
+        /// A link is a hierarchy only if it is a DataTable link with exactly one lookup column and its
         /// source is this same instance. Reference equality is used, so a clone's links do not
         /// count as self-links of the original.
         /// </summary>
         public bool IsLinkHierarchy(DataTableLinkVO link)
         {
-            if (link.Type != DataTableLinkType.Lookup)
+            if (link.Type != DataTableLinkType.DataTable)
             {
                 return false;
             }

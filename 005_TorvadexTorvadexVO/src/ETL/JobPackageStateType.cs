@@ -1,6 +1,6 @@
 namespace Torvadex.Torvadex.VO.ETL {
 	public enum JobPackageStateType {
-		Created = 0,
+		Stopped = 0,
 		Running = 1,
 		Finished = 2
 	}

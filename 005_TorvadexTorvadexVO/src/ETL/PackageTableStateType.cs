@@ -1,6 +1,6 @@
 namespace Torvadex.Torvadex.VO.ETL {
 	public enum PackageTableStateType {
-		Created = 0,
+		Stopped = 0,
 		Loading = 1,
 		Loaded = 2
 	}

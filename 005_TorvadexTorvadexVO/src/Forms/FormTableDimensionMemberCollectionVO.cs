@@ -4,7 +4,6 @@ using System;
 using System.Collections;
 using Torvadex.Torvadex.VO.Administration;
 using System.Collections.Generic;
-using Torvadex.Framework.CodeTypes;
 
 #endregion
 

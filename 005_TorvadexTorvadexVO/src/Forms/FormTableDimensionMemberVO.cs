@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
-using Torvadex.Framework.CodeTypes;
 using Torvadex.Torvadex.VO.Administration;
 #endregion
 

@@ -4,7 +4,6 @@ using System.Collections.Specialized;
 using System.Runtime.Serialization;
 using Torvadex.Torvadex.VO.Administration;
 using Torvadex.Torvadex.VO.Reports;
-using Torvadex.Framework;
 
 namespace Torvadex.Torvadex.VO.Forms
 {

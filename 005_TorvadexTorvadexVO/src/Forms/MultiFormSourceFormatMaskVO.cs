@@ -73,7 +73,7 @@ namespace Torvadex.Torvadex.VO.Forms
             {
                 return SectionText;
             }
-            if (cell.CellType == FormTableCellType.Number)
+            if (cell.CellType == FormTableCellType.Value)
             {
                 // A null value is formatted like zero.
                 if (!cell.Value.HasValue || cell.Value == 0)

@@ -132,12 +132,12 @@ namespace Torvadex.Torvadex.VO.Forms
       {
         if (cell.Context.IsContextMember() || cell.Context.IsContextDimensionAttribute())
         {
-          if (!onlyDataFormRows && source.Type == MultiFormSourceType.DataForm && cell.Type == MultiFormCellType.RowDimensionTitle)
+          if (!onlyDataFormRows && source.Type == MultiFormSourceType.DataForm && cell.Type == MultiFormCellType.Row)
           {
             continue;
           }
 
-          if (onlyDataFormRows && (source.Type != MultiFormSourceType.DataForm || cell.Type != MultiFormCellType.RowDimensionTitle))
+          if (onlyDataFormRows && (source.Type != MultiFormSourceType.DataForm || cell.Type != MultiFormCellType.Row))
           {
             continue;
           }

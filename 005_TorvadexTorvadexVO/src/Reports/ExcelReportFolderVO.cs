@@ -1,5 +1,4 @@
 using Torvadex.Torvadex.VO.Forms;
-using Torvadex.Torvadex.VO.Preferences;
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
