@@ -1,5 +1,4 @@
 using System.Diagnostics.CodeAnalysis;
-using MelveRo.Model.DTO.UserDTO;
 
 namespace MelveRo.Model.DTO.CubeDTO
 {

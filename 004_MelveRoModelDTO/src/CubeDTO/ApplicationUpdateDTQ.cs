@@ -1,4 +1,5 @@
 using MelveRo.Infrastructure.DTO.InfrastructureDTO;
+using Torvadex.Torvadex.VO.Administration;
 
 namespace MelveRo.Model.DTO.CubeDTO
 {

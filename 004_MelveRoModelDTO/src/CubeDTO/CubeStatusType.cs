@@ -3,7 +3,6 @@ using MelveRo.Infrastructure.Extension.Attributes;
 
 namespace MelveRo.Model.DTO.CubeDTO
 {
-    [ExcludeFromCodeCoverage]
     public enum CubeStatusType
     {
         /// <summary>

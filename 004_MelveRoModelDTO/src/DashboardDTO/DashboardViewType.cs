@@ -2,7 +2,6 @@ using System.Diagnostics.CodeAnalysis;
 
 namespace MelveRo.Model.DTO.DashboardDTO
 {
-    [ExcludeFromCodeCoverage]
     public enum DashboardViewType
     {
         /// <summary>

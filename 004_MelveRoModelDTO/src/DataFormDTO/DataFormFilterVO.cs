@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
+using Torvadex.Torvadex.VO.Forms;
 
 namespace MelveRo.Model.DTO.DataFormDTO
 {

@@ -1,5 +1,6 @@
 using System;
 using System.Runtime.Serialization;
+using Torvadex.Torvadex.VO.Forms;
 
 namespace MelveRo.Model.DTO.DataFormDTO
 {

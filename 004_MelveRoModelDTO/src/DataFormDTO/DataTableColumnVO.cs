@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
+using Torvadex.Torvadex.VO.DataLoad;
 
 namespace MelveRo.Model.DTO.DataFormDTO
 {
@@ -156,14 +157,14 @@ namespace MelveRo.Model.DTO.DataFormDTO
         }
 
         /// <summary>
-        /// Physical columns use the stored name as is. Other view types add the code, so "Amount"
+        /// Select (plain) columns use the stored name as is. Other view types add the code, so "Amount"
         /// with code 7 gives "Amount_7".
         /// </summary>
         public string ColumnNameVisible
         {
             get
             {
-                if (ViewType == DataTableColumnViewType.Physical)
+                if (ViewType == DataTableColumnViewType.Select)
                 {
                     return ColumnName;
                 }

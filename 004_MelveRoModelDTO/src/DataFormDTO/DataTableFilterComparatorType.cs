@@ -2,7 +2,6 @@ using System.Diagnostics.CodeAnalysis;
 
 namespace MelveRo.Model.DTO.DataFormDTO
 {
-    [ExcludeFromCodeCoverage]
     public enum DataTableFilterComparatorType
     {
         Equal,

@@ -3,7 +3,6 @@ using System.Diagnostics.CodeAnalysis;
 
 namespace MelveRo.Model.DTO.DataFormDTO
 {
-    [ExcludeFromCodeCoverage]
     public enum DataTableParameterSubTypeVO
     {
         /// <summary>

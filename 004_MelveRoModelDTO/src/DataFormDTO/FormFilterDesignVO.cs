@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
+using Torvadex.Torvadex.VO.Forms;
+using Torvadex.Torvadex.VO;
 
 namespace MelveRo.Model.DTO.DataFormDTO
 {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
+using Torvadex.Torvadex.VO.Forms;
 
 namespace MelveRo.Model.DTO.DataFormDTO
 {

@@ -2,7 +2,6 @@ using System.Diagnostics.CodeAnalysis;
 
 namespace MelveRo.Model.DTO.DataLinkDTO
 {
-    [ExcludeFromCodeCoverage]
     public enum DataLinkScenarioType
     {
         /// <summary>

@@ -1,8 +1,6 @@
 using System;
 using MelveRo.Infrastructure.DTO;
 using MelveRo.Infrastructure.Extension;
-using MelveRo.Model.DTO.ConstraintDTO;
-using Torvadex.VO;
 
 namespace MelveRo.Model.DTO.DataLoadDTO
 {

@@ -1,4 +1,5 @@
 using MelveRo.Model.DTO.DataFormDTO;
+using Torvadex.Torvadex.VO.DataLoad;
 
 namespace MelveRo.Model.DTO.DataTableDTO;
 

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using Torvadex.Torvadex.VO.Administration;
 
 namespace MelveRo.Model.DTO.DimensionRelationshipDTO
 {

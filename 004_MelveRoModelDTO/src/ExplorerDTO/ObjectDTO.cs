@@ -1,4 +1,3 @@
-using MelveRo.Model.DTO.AdministrationDTO;
 using System;
 using System.Collections.Generic;
 

@@ -3,7 +3,6 @@ using System.Diagnostics.CodeAnalysis;
 
 namespace MelveRo.Model.DTO.ExplorerDTO
 {
-    [ExcludeFromCodeCoverage]
     public enum ObjectFilterColumnType
     {
         /// <summary>

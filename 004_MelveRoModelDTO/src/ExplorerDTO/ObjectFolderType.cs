@@ -2,7 +2,6 @@ using System.Diagnostics.CodeAnalysis;
 
 namespace MelveRo.Model.DTO.ExplorerDTO
 {
-    [ExcludeFromCodeCoverage]
     public enum ObjectFolderType
     {
         /// <summary>

@@ -1,5 +1,6 @@
 using System;
 using MelveRo.Model.DTO.DataFormDTO;
+using Torvadex.Torvadex.VO;
 
 namespace MelveRo.Model.DTO.Extensions
 {

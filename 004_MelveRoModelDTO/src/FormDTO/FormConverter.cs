@@ -72,7 +72,7 @@ namespace MelveRo.Model.DTO.FormDTO
     /// With clean set, the form passed in is changed in place: its Forms, MembersCalculated and
     /// FormDimensionRelationship are cleared before writing.
     /// </summary>
-    public static string Serialize(FormVO form, bool clean = true)
+    public static string Serialize(Torvadex.Torvadex.VO.Forms.FormVO form, bool clean = true)
     {
       if (clean)
       {
@@ -85,9 +85,9 @@ namespace MelveRo.Model.DTO.FormDTO
     /// <summary>
     /// The dropped collections come back as default values, not as their saved contents.
     /// </summary>
-    public static FormVO Deserialize(string value)
+    public static Torvadex.Torvadex.VO.Forms.FormVO Deserialize(string value)
     {
-      return JsonSerializer.Deserialize<FormVO>(value, CreateOptions());
+      return JsonSerializer.Deserialize<Torvadex.Torvadex.VO.Forms.FormVO>(value, CreateOptions());
     }
   }
 }

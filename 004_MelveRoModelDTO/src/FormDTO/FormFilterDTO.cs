@@ -4,6 +4,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using MelveRo.Model.DTO.DataFormDTO;
+using FormFilterVO = Torvadex.Torvadex.VO.Forms.FormFilterVO;
+using FormFilterMemberVO = Torvadex.Torvadex.VO.Forms.FormFilterMemberVO;
 
 namespace MelveRo.Model.DTO.FormDTO
 {

@@ -1,6 +1,7 @@
 using MelveRo.Model.DTO.DataFormDTO;
 using Torvadex.Torvadex.VO.Forms;
 using System.Collections.Generic;
+using FormFilterMemberVO = Torvadex.Torvadex.VO.Forms.FormFilterMemberVO;
 
 namespace MelveRo.Model.DTO.FormDTO
 {

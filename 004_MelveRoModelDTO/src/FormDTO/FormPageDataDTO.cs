@@ -6,6 +6,7 @@ using System.Collections.Generic;
 using MelveRo.Infrastructure.DTO.InfrastructureDTO;
 using MelveRo.Model.DTO.FormDTO;
 using MelveRo.Model.DTO.DataFormDTO;
+using FormFilterVO = Torvadex.Torvadex.VO.Forms.FormFilterVO;
 
 namespace MelveRo.Model.DTO.FormDTO
 {

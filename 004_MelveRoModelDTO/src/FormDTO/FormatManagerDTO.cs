@@ -118,7 +118,7 @@ namespace MelveRo.Model.DTO.FormDTO
             }
 
             // A null subType matches any subtype. The first matching item in list order wins.
-            MultiFormSourceFormatContextItemVO item = context.Items.Find(ci => ci.Type == type && (subType == null || ci.SubType == subType) && ci.DefinitionType == MultiFormSourceFormatContextItemObjectType.value);
+            MultiFormSourceFormatContextItemVO item = context.Items.Find(ci => ci.Type == type && (subType == null || ci.SubType == subType) && ci.DefinitionType == MultiFormSourceFormatContextItemObjectType.Text);
 
             if (item == null)
             {
@@ -267,7 +267,7 @@ namespace MelveRo.Model.DTO.FormDTO
         private MultiFormSourceFormatContextItemVO GetFormatUniqueIDItemInternal(string memberUniqueID, MemberVO member, List<MultiFormSourceFormatContextItemVO> items)
         {
             // Clé utilisateur
-            MultiFormSourceFormatContextItemVO item = items.Find(i => i.ReferenceType == MultiFormSourceFormatContextItemObjectType.key);
+            MultiFormSourceFormatContextItemVO item = items.Find(i => i.ReferenceType == MultiFormSourceFormatContextItemObjectType.Text);
 
             if (item != null)
             {
@@ -275,7 +275,7 @@ namespace MelveRo.Model.DTO.FormDTO
             }
 
             // UniqueID
-            item = items.Find(i => i.ReferenceType == MultiFormSourceFormatContextItemObjectType.uniqueid && i.Reference == memberUniqueID);
+            item = items.Find(i => i.ReferenceType == MultiFormSourceFormatContextItemObjectType.MemberUniqueID && i.Reference == memberUniqueID);
 
             if (item != null)
             {
@@ -285,7 +285,7 @@ namespace MelveRo.Model.DTO.FormDTO
             if (member != null)
             {
                 // ID
-                item = items.Find(i => i.ReferenceType == MultiFormSourceFormatContextItemObjectType.id && i.Reference == member.getId());
+                item = items.Find(i => i.ReferenceType == MultiFormSourceFormatContextItemObjectType.MemberID && i.Reference == member.getId());
 
                 if (item != null)
                 {
@@ -293,7 +293,7 @@ namespace MelveRo.Model.DTO.FormDTO
                 }
 
                 // Propriété
-                foreach (MultiFormSourceFormatContextItemVO itemAttribute in items.FindAll(i => i.ReferenceType == MultiFormSourceFormatContextItemObjectType.propriete))
+                foreach (MultiFormSourceFormatContextItemVO itemAttribute in items.FindAll(i => i.ReferenceType == MultiFormSourceFormatContextItemObjectType.Attribute))
                 {
                     if (member.GetPropertyValue(itemAttribute.Reference) == itemAttribute.ReferenceValue)
                     {
@@ -303,7 +303,7 @@ namespace MelveRo.Model.DTO.FormDTO
             }
 
             // Tous les membres
-            item = items.Find(i => i.ReferenceType == MultiFormSourceFormatContextItemObjectType.all);
+            item = items.Find(i => i.ReferenceType == MultiFormSourceFormatContextItemObjectType.Any);
 
             if (item != null)
             {
@@ -319,7 +319,7 @@ namespace MelveRo.Model.DTO.FormDTO
         private MultiFormSourceFormatContextItemVO GetFormatIDItemInternal(string memberID, List<MultiFormSourceFormatContextItemVO> items)
         {
             // ID
-            MultiFormSourceFormatContextItemVO item = items.Find(i => i.ReferenceType == MultiFormSourceFormatContextItemObjectType.id && i.Reference == memberID);
+            MultiFormSourceFormatContextItemVO item = items.Find(i => i.ReferenceType == MultiFormSourceFormatContextItemObjectType.MemberID && i.Reference == memberID);
 
             if (item != null)
             {
@@ -327,7 +327,7 @@ namespace MelveRo.Model.DTO.FormDTO
             }
 
             // All
-            item = items.Find(i => i.ReferenceType == MultiFormSourceFormatContextItemObjectType.all);
+            item = items.Find(i => i.ReferenceType == MultiFormSourceFormatContextItemObjectType.Any);
 
             if (item != null)
             {
@@ -496,12 +496,12 @@ namespace MelveRo.Model.DTO.FormDTO
 
         public bool CanKeyDuplicate(MultiFormSourceFormatContextItemVO item)
         {
-            if (item.ReferenceType == MultiFormSourceFormatContextItemObjectType.key)
+            if (item.ReferenceType == MultiFormSourceFormatContextItemObjectType.Text)
             {
                 return true;
             }
 
-            if (item.ReferenceType == MultiFormSourceFormatContextItemObjectType.propriete)
+            if (item.ReferenceType == MultiFormSourceFormatContextItemObjectType.Attribute)
             {
                 return true;
             }
@@ -515,32 +515,32 @@ namespace MelveRo.Model.DTO.FormDTO
         /// </summary>
         public string CreateKey(DimensionVO dimension, MemberVO member, MultiFormSourceFormatContextItemVO item)
         {
-            if (item.ReferenceType == MultiFormSourceFormatContextItemObjectType.key)
+            if (item.ReferenceType == MultiFormSourceFormatContextItemObjectType.Text)
             {
                 return item.ReferenceValue;
             }
 
-            if (member != null && item.ReferenceType == MultiFormSourceFormatContextItemObjectType.uniqueid)
+            if (member != null && item.ReferenceType == MultiFormSourceFormatContextItemObjectType.MemberUniqueID)
             {
                 return member.GenerateUniqueId(dimension);
             }
 
-            if (member != null && item.ReferenceType == MultiFormSourceFormatContextItemObjectType.id)
+            if (member != null && item.ReferenceType == MultiFormSourceFormatContextItemObjectType.MemberID)
             {
                 return member.getId();
             }
 
-            if (member != null && item.ReferenceType == MultiFormSourceFormatContextItemObjectType.propriete)
+            if (member != null && item.ReferenceType == MultiFormSourceFormatContextItemObjectType.Attribute)
             {
                 return member.GetPropertyValue(item.Reference);
             }
 
-            if (item.ReferenceType == MultiFormSourceFormatContextItemObjectType.all && member != null)
+            if (item.ReferenceType == MultiFormSourceFormatContextItemObjectType.Any && member != null)
             {
                 return member.getId();
             }
 
-            if (item.ReferenceType == MultiFormSourceFormatContextItemObjectType.all)
+            if (item.ReferenceType == MultiFormSourceFormatContextItemObjectType.Any)
             {
                 return string.Empty;
             }
@@ -554,23 +554,23 @@ namespace MelveRo.Model.DTO.FormDTO
         /// </summary>
         private string CreateFormat(DimensionVO dimension, MemberVO member, MultiFormSourceFormatContextItemVO item)
         {
-            if (item.DefinitionType == MultiFormSourceFormatContextItemObjectType.value)
+            if (item.DefinitionType == MultiFormSourceFormatContextItemObjectType.Text)
             {
                 return item.Definition;
             }
 
-            if (item.DefinitionType == MultiFormSourceFormatContextItemObjectType.existence)
+            if (item.DefinitionType == MultiFormSourceFormatContextItemObjectType.Undefined)
             {
                 return item.DefinitionType.ToString();
             }
 
-            if (item.DefinitionType == MultiFormSourceFormatContextItemObjectType.propriete)
+            if (item.DefinitionType == MultiFormSourceFormatContextItemObjectType.Attribute)
             {
                 //La propriete c'etait l'attribut, c'est l'attribut généralement
                 return CreateFormatAttribute(dimension, member, item.Definition);
             }
 
-            if (item.DefinitionType == MultiFormSourceFormatContextItemObjectType.expression)
+            if (item.DefinitionType == MultiFormSourceFormatContextItemObjectType.Expression)
             {
                 return CreateFormatExpression(dimension, member, item);
             }
@@ -658,7 +658,7 @@ namespace MelveRo.Model.DTO.FormDTO
         /// </summary>
         public Dictionary<string, string> GetCacheExpressionForLevelItem()
         {
-            MultiFormSourceFormatContextItemVO item = _cacheExpressions.Keys.FirstOrDefault(c => c.SubType == MultiFormSourceFormatContextItemSubType.PARENT_LEVEL);
+            MultiFormSourceFormatContextItemVO item = _cacheExpressions.Keys.FirstOrDefault(c => c.SubType == MultiFormSourceFormatContextItemSubType.Level);
 
             if (item != null)
             {

@@ -2,6 +2,7 @@ using MelveRo.Infrastructure.Extension;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 using System;
+using Torvadex.Torvadex.VO.Forms;
 
 namespace MelveRo.Model.DTO.FormDTO
 {

@@ -1,9 +1,7 @@
 using System.Diagnostics.CodeAnalysis;
-using MelveRo.Model.DTO.UserDTO;
 
 namespace MelveRo.Model.DTO.FormulaDTO
 {
-    [ExcludeFromCodeCoverage]
     public enum FormulaSmartItemType
     {
         /// <summary>

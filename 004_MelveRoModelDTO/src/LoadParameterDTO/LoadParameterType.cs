@@ -1,10 +1,8 @@
 using System;
 using System.Diagnostics.CodeAnalysis;
-using MelveRo.Model.DTO.UserDTO;
 
 namespace MelveRo.Model.DTO.LoadParameterDTO
 {
-    [ExcludeFromCodeCoverage]
     public enum LoadParameterType
     {
         /// <summary>

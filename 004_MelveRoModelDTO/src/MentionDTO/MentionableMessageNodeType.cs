@@ -2,7 +2,6 @@ using System.Diagnostics.CodeAnalysis;
 
 namespace MelveRo.Model.DTO.MentionDTO
 {
-    [ExcludeFromCodeCoverage]
     public enum MentionableMessageNodeType
     {
         /// <summary>

@@ -1,9 +1,7 @@
 using System;
-using Torvadex.VO;
 
 using Newtonsoft.Json;
 using MelveRo.Infrastructure.DTO;
-using MelveRo.Infrastructure.DTO.DTO;
 using MelveRo.Infrastructure.Extension;
 
 using System.ComponentModel.DataAnnotations;

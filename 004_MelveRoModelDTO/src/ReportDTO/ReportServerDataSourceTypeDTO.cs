@@ -1,4 +1,3 @@
-using MelveRo.Infrastructure.DTO.ReportDTO.Abstract;
 
 namespace MelveRo.Model.DTO.ReportDTO
 {

@@ -1,11 +1,9 @@
 using MelveRo.Infrastructure.DTO;
-using Torvadex.VO;
 using Newtonsoft.Json;
 
 using System;
 
 using MelveRo.Model.DTO.SecurityDTO.Feature;
-using MelveRo.Infrastructure.DTO.DTO;
 
 namespace MelveRo.Model.DTO.WorksheetDTO
 {

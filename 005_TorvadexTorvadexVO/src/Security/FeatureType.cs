@@ -75,6 +75,7 @@ namespace Torvadex.Torvadex.VO.Security {
 		Manager_ImpersonateApplication = 76,
 		Manager_DirectDataAccess = 77,
 		Planner_AccessExplorer = 88,
-		Admin_ManageEnvironments = 89
+		Admin_ManageEnvironments = 89,
+		DesignDataSecurityExportForm = 90
 	}
 }

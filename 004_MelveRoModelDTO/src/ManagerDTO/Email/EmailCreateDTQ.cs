@@ -1,4 +1,5 @@
 using MelveRo.Infrastructure.DTO.InfrastructureDTO;
+using Torvadex.Torvadex.VO.Workflow;
 
 namespace MelveRo.Model.DTO.ManagerDTO.Email
 {

@@ -1,5 +1,6 @@
 using System;
 using MelveRo.Infrastructure.DTO.InfrastructureDTO;
+using Torvadex.Torvadex.VO.Storage;
 //Torvadex@begin: Reference
 //Torvadex@end
 

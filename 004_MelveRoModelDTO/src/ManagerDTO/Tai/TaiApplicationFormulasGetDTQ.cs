@@ -2,7 +2,6 @@ using MelveRo.Infrastructure.DTO.InfrastructureDTO;
 using System;
 using System.Collections.Generic;
 //Torvadex@begin: Reference
-using MelveRo.Model.DTO.ApplicationDTO;
 //Torvadex@end
 
 namespace MelveRo.Model.DTO.ManagerDTO.Tai

@@ -2,6 +2,7 @@ using MelveRo.Model.DTO.CubeDTO;
 using MelveRo.Infrastructure.DTO.InfrastructureDTO;
 using Torvadex.Torvadex.VO.Security;
 using System;
+using Torvadex.Torvadex.VO.Administration;
 
 namespace MelveRo.Model.DTO.SecurityDTO.User;
 

@@ -3,6 +3,7 @@ using MelveRo.Model.DTO.IdentityDTO;
 using MelveRo.Model.DTO.ManagerDTO.Provider;
 using Torvadex.Torvadex.VO.Administration;
 using Torvadex.Torvadex.VO.Security;
+using ClaimVO = MelveRo.Model.DTO.ManagerDTO.Provider.ClaimVO;
 
 namespace MelveRo.Model.DTO.SecurityDTO.User
 {

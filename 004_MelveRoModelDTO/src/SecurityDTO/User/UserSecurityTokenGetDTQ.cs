@@ -2,6 +2,7 @@ using MelveRo.Infrastructure.DTO.InfrastructureDTO;
 using MelveRo.Model.DTO.ManagerDTO.Provider;
 using Torvadex.Torvadex.VO.Administration;
 using Torvadex.Torvadex.VO.Security;
+using ClaimVO = MelveRo.Model.DTO.ManagerDTO.Provider.ClaimVO;
 
 namespace MelveRo.Model.DTO.SecurityDTO.User
 {

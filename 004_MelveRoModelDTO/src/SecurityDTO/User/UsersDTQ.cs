@@ -1,4 +1,3 @@
-using MelveRo.Infrastructure.DTO.Extension;
 using MelveRo.Infrastructure.DTO.InfrastructureDTO;
 using System.Collections.Generic;
 

@@ -1,6 +1,5 @@
 using MelveRo.Infrastructure.DTO.InfrastructureDTO;
 using Torvadex.Torvadex.VO.Administration;
-using Torvadex.Torvadex.VO.Database.Warehouse;
 
 namespace MelveRo.Model.DTO.SecurityDTO.User
 {

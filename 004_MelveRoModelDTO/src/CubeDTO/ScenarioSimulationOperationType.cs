@@ -1,0 +1,12 @@
+namespace MelveRo.Model.DTO.CubeDTO
+{
+    /// <summary>
+    /// How a simulation's Value changes the chosen fact values.
+    /// </summary>
+    public enum ScenarioSimulationOperationType
+    {
+        Add = 0,
+        Multiply = 1,
+        Replace = 2
+    }
+}

@@ -1,0 +1,11 @@
+namespace MelveRo.Model.DTO.DataLoadDTO
+{
+    /// <summary>
+    /// Where a destination field takes its value: a source column or a constant.
+    /// </summary>
+    public enum DataLoadDestinationMappingSourceType
+    {
+        Column = 0,
+        Constant = 1
+    }
+}

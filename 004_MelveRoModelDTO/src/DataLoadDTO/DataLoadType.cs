@@ -1,0 +1,8 @@
+namespace MelveRo.Model.DTO.DataLoadDTO
+{
+    public enum DataLoadType
+    {
+        Undefined = 0,
+        CsvToCube = 1
+    }
+}

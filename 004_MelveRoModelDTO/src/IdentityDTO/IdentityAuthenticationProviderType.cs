@@ -1,0 +1,9 @@
+namespace MelveRo.Model.DTO.IdentityDTO
+{
+    public enum IdentityAuthenticationProviderType
+    {
+        Local,
+        ActiveDirectory,
+        OpenIdConnect
+    }
+}

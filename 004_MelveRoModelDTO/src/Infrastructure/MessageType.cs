@@ -1,0 +1,9 @@
+namespace MelveRo.Infrastructure.DTO.InfrastructureDTO
+{
+    public enum MessageType
+    {
+        Warning,
+        Error,
+        Fatal
+    }
+}

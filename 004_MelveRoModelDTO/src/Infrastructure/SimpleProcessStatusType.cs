@@ -1,0 +1,10 @@
+namespace MelveRo.Infrastructure.DTO.InfrastructureDTO
+{
+    public enum SimpleProcessStatusType
+    {
+        Pending,
+        Running,
+        Finished,
+        Error
+    }
+}

@@ -1,0 +1,12 @@
+namespace MelveRo.Model.DTO.LoadParameterDTO
+{
+    /// <summary>
+    /// Same values as 005's ParameterSubTypeVO; stored as text "Member", "MemberID", "Attribute".
+    /// </summary>
+    public enum LoadParameterSubType
+    {
+        Member = 0,
+        MemberId = 1,
+        Attribute = 2
+    }
+}

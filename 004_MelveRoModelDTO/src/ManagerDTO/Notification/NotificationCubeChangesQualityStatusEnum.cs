@@ -1,0 +1,9 @@
+namespace MelveRo.Model.DTO.ManagerDTO.Notification
+{
+    public enum NotificationCubeChangesQualityStatusEnum
+    {
+        Ok,
+        Warning,
+        Error
+    }
+}

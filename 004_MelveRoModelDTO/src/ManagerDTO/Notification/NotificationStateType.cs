@@ -1,0 +1,15 @@
+namespace MelveRo.Model.DTO.ManagerDTO.Notification
+{
+    /// <summary>
+    /// The states a notification type has a message for.
+    /// </summary>
+    public enum NotificationStateType
+    {
+        Running,
+        RunningWithError,
+        Finished,
+        FinishedWithError,
+        Canceled,
+        Error
+    }
+}

@@ -1,0 +1,9 @@
+namespace MelveRo.Model.DTO.ManagerDTO.Storage
+{
+    public enum StorageResultType
+    {
+        Success,
+        NotFound,
+        Error
+    }
+}

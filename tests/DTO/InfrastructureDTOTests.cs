@@ -1,0 +1,38 @@
+using MelveRo.Infrastructure.DTO.InfrastructureDTO;
+using MelveRo.Model.DTO.ParameterDTO;
+using MelveRo.Model.DTO.ReportDTO;
+using Newtonsoft.Json;
+using Xunit;
+
+namespace MelveRo.Tests.DTO;
+
+public class InfrastructureDTOTests
+{
+    [Fact]
+    public void QueryTo_KeepsTheRequestContext()
+    {
+        using var cancellation = new CancellationTokenSource();
+        var query = new QueryDTO { Identity = new IdentityDTO { UserCode = 7, UserLogin = "ana" }, CancellationToken = cancellation.Token };
+
+        var parameterQuery = ParameterDTQ.Create(query, "Timezone");
+        Assert.False(parameterQuery.IsCanceled());
+        cancellation.Cancel();
+
+        Assert.Same(query.Identity, parameterQuery.Identity);
+        Assert.True(parameterQuery.IsCanceled());
+        Assert.Equal(("Timezone", true), (parameterQuery.Code, parameterQuery.AllowBypassNull));
+    }
+
+    [Fact]
+    public void D33_TolerantEnumConverterReadsKnownValuesAndFallsBackToUnknown()
+    {
+        ReportServerDataSourceType Read(string json) => JsonConvert.DeserializeObject<ReportServerDataSourceDTO>("{\"DataSourceType\":" + json + "}").DataSourceType;
+
+        Assert.Equal(ReportServerDataSourceType.SQL, Read("\"sql\""));
+        Assert.Equal(ReportServerDataSourceType.Torvadex, Read("2"));
+        Assert.Equal(ReportServerDataSourceType.Unknown, Read("\"Oracle\""));
+        Assert.Equal(ReportServerDataSourceType.Unknown, Read("9"));
+        Assert.Equal("MSSQL", new ReportServerDataSourceDTO { DataSourceType = ReportServerDataSourceType.SQL }.DataSourceTypeName);
+        Assert.Contains("\"DataSourceType\":\"SQL\"", JsonConvert.SerializeObject(new ReportServerDataSourceDTO { DataSourceType = ReportServerDataSourceType.SQL }));
+    }
+}
