@@ -6,34 +6,10 @@ namespace MelveRo.Tests.VO;
 
 public class DimensionTests
 {
-    /// <summary>
-    /// Account with two hierarchies: Main is Total &gt; (Revenue &gt; Sales, Costs &gt; Rent), Alternate
-    /// is Group &gt; (Sales, Costs).
-    /// </summary>
-    private static (DimensionVO Dimension, HierarchyVO Main, HierarchyVO Alternate, Dictionary<string, MemberVO> Members) Account()
-    {
-        var dimension = new DimensionVO();
-        dimension.setId("acc");
-        dimension.setName("Account");
-        var main = new HierarchyVO { Name = "Main", IsDefault = true, Code = 1 };
-        var alternate = new HierarchyVO { Name = "Alternate", Code = 2 };
-        dimension.Hierarchys.Add(main);
-        dimension.Hierarchys.Add(alternate);
-        var members = new[] { "Total", "Revenue", "Costs", "Sales", "Group", "Rent" }
-            .Select((name, index) => new MemberVO(name) { Id = (index + 1).ToString() }).ToDictionary(member => member.getName());
-        dimension.MembersAll = members.Values.ToList();
-        main.AddMember(members["Total"]);
-        alternate.AddMember(members["Group"]);
-        foreach (var (parent, child) in new[] { ("Total", "Revenue"), ("Total", "Costs"), ("Revenue", "Sales"), ("Costs", "Rent"), ("Group", "Sales"), ("Group", "Costs") })
-            dimension.Hierarchys.AddParentChild(members[parent], members[child]);
-        dimension.BuildDimensionMembers();
-        return (dimension, main, alternate, members);
-    }
-
     [Fact]
     public void V1_MembersAreFoundByTheUniqueIdsTheyGenerate()
     {
-        var (dimension, main, alternate, members) = Account();
+        var (dimension, main, alternate, members) = Cubes.Account();
         var sales = members["Sales"];
 
         Assert.Equal("[Account].[Main].[Total].[Revenue].[Sales]", sales.GenerateUniqueId(dimension));
@@ -52,7 +28,7 @@ public class DimensionTests
     [Fact]
     public void V2_MemberTreeIsNavigatedPerHierarchy()
     {
-        var (dimension, main, alternate, members) = Account();
+        var (dimension, main, alternate, members) = Cubes.Account();
         var sales = members["Sales"];
 
         Assert.Equal((members["Revenue"], members["Group"]), (sales.GetParent(0), sales.GetParent(dimension, alternate)));

@@ -1012,12 +1012,12 @@ namespace Torvadex.Torvadex.VO.Administration
             System.Text.RegularExpressions.MatchCollection matches = null;
 
             // Single-hierarchy form "[Dim].[Dim].&[id]": the hierarchy name must repeat the
-            // dimension name and the member is looked up by id, bracket included in the captured
-            // group, bypassing the path walk and the unique-id cache.
+            // dimension name and the member is looked up by the id inside the brackets, bypassing
+            // the path walk and the unique-id cache.
             var single = System.Text.RegularExpressions.Regex.Match(uniqueId, "\\[(?<dimension>(\\w|\\s)+)\\]\\.\\[(?<hierarchy>\\k<dimension>)\\]\\.&(?<id>\\[(\\w|\\s|\\.|/|%|-|\\(|\\))+\\])");
             if (single.Success)
             {
-                return this.getMemberById(single.Groups["id"].ToString());
+                return this.getMemberById(single.Groups["id"].ToString().Trim('[', ']'));
             }
 
             var dim = System.Text.RegularExpressions.Regex.Match(uniqueId, "\\[(?<dimension>(\\w|\\s)+)\\]\\.\\[(?<hierarchy>(\\w|\\s)+)\\]\\.(?<uniqueId>\\[(\\w|\\s|\\.|/|%|-|\\(|\\)|\\$|\\u20AC|\\+|\\,|\\&|\\~|\\:)+\\](\\.\\[(\\w|\\s|\\.|/|%|-|\\(|\\)|\\$|\\u20AC|\\+|\\,|\\&|\\~|\\:)+\\])*)(?<hierarchyDatamember>\\.DataMember)?");
