@@ -8,17 +8,6 @@ namespace MelveRo.Tests.VO;
 
 public class CubeTests
 {
-    private static CubeVO Cube(params DimensionVO[] dimensions)
-    {
-        var cube = new CubeVO();
-        cube.setId("budget");
-        var xml = new XMLVO();
-        xml.setCodeApplication(12);
-        cube.setXML(xml);
-        cube.setDimensions(dimensions.ToList());
-        return cube;
-    }
-
     [Fact]
     public void V1_CubeFindsDimensionsAndAttributeValuesByUniqueId()
     {

@@ -1,3 +1,4 @@
+using Torvadex.Torvadex.VO;
 using Torvadex.Torvadex.VO.Administration;
 
 namespace MelveRo.Tests.VO;
@@ -30,6 +31,40 @@ internal static class Cubes
             dimension.Hierarchys.AddParentChild(members[parent], members[child]);
         dimension.BuildDimensionMembers();
         return (dimension, main, alternate, members);
+    }
+
+    /// <summary>
+    /// A cube of application 12 with the given dimensions.
+    /// </summary>
+    public static CubeVO Cube(params DimensionVO[] dimensions)
+    {
+        var cube = new CubeVO();
+        cube.setId("budget");
+        var xml = new XMLVO();
+        xml.setCodeApplication(12);
+        cube.setXML(xml);
+        cube.setDimensions(dimensions.ToList());
+        return cube;
+    }
+
+    /// <summary>
+    /// The planning cube: Account plus Time, Scenario and Entity with one member each.
+    /// </summary>
+    public static (CubeVO Cube, DimensionVO Account, HierarchyVO Main, Dictionary<string, MemberVO> Members) Planning()
+    {
+        var (account, main, _, members) = Account();
+        var dimensions = new List<DimensionVO> { account };
+        foreach (var (id, name, type, member) in new[] { ("tim", "Time", DimensionVO.getTypeTime(), "2026"), ("sce", "Scenario", DimensionVO.getTypeScenario(), "Budget"), ("ent", "Entity", DimensionVO.getTypeEntity(), "North") })
+        {
+            var dimension = Dimension(id, name, type);
+            var only = new MemberVO(member) { Id = "1" };
+            dimension.MembersAll = new List<MemberVO> { only };
+            dimension.Hierarchys.Default.AddMember(only);
+            dimension.BuildDimensionMembers();
+            dimensions.Add(dimension);
+            members[member] = only;
+        }
+        return (Cube(dimensions.ToArray()), account, main, members);
     }
 
     public static DimensionVO Dimension(string id, string name, string type)

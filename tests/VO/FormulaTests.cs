@@ -1,0 +1,195 @@
+using System.Text.RegularExpressions;
+using Torvadex.Torvadex.VO.Administration;
+using Xunit;
+using static MelveRo.Tests.VO.Cubes;
+
+namespace MelveRo.Tests.VO;
+
+public class FormulaTests
+{
+    private static string Flat(string text) => Regex.Replace(text, @"\s+", " ").Trim();
+
+    private static FormulaSpecialItemMemberVO Member(FormulaSpecialBlockVO parent, DimensionVO dimension, HierarchyVO hierarchy, MemberVO member, bool dataMember = false)
+    {
+        var item = new FormulaSpecialItemMemberVO(parent);
+        item.Add(dimension, hierarchy, member, dataMember);
+        return item;
+    }
+
+    /// <summary>
+    /// Sales = (Revenue * 2) + Costs, on the planning cube.
+    /// </summary>
+    private static (CubeVO Cube, DimensionVO Account, Dictionary<string, MemberVO> Members, FormulaSpecialVO Formula) SalesFormula()
+    {
+        var (cube, account, main, members) = Planning();
+        var formula = new FormulaSpecialVO { FormulaOriginal = new FormulaVO { Type = FormulaType.SPECIAL } };
+        formula.LeftMember = Member(formula.Block, account, main, members["Sales"]);
+        var block = formula.Block;
+        var inner = new FormulaSpecialBlockVO(block);
+        inner.Add(Member(inner, account, main, members["Revenue"]));
+        inner.Add(new FormulaSpecialItemOperatorVO(inner, FormulaSpecialItemOperatorType.Mult));
+        inner.Add(new FormulaSpecialItemNumberVO(inner, 2));
+        block.Add(inner);
+        block.Add(new FormulaSpecialItemOperatorVO(block, FormulaSpecialItemOperatorType.Plus));
+        block.Add(Member(block, account, main, members["Costs"]));
+        return (cube, account, members, formula);
+    }
+
+    [Fact]
+    public void V6_FormulaTreeAsQueryText()
+    {
+        var (cube, _, _, formula) = SalesFormula();
+        formula.Block[0].As<FormulaSpecialBlockVO>().Round = 2;
+
+        Assert.Equal("[Account].[Main].[&4] = Round( [Account].[Main].[&2] * 2 ,2) + [Account].[Main].[&3]", Flat(formula.GetFormulaText(cube)));
+    }
+
+    [Fact]
+    public void V7_PlannerAndExcelText()
+    {
+        var (cube, account, _, formula) = SalesFormula();
+        var block = formula.Block;
+
+        Assert.Equal("[Main].[&4] = ( [Main].[&2] * 2 ) + [Main].[&3]", Flat(formula.GetTextHighLevel(cube)));
+        Assert.Equal("Sales = ( Revenue * 2 ) + Costs", Flat(formula.GetFriendlyFormulaText()));
+        Assert.Equal("Sales = ( Revenue * 2 ) + Costs", Flat(formula.GetFriendlyFormulaText(account)));
+        Assert.Equal(new[] { "[2,27]", "( [2,27] / 100 )", "AB3", "R[2]C[27]" },
+            new[] { (FormulaSpecialItemReferenceType.Numeric, false), (FormulaSpecialItemReferenceType.Numeric, true), (FormulaSpecialItemReferenceType.ExcelA1, false), (FormulaSpecialItemReferenceType.ExcelR1C1, false) }
+                .Select(reference => Flat(new FormulaSpecialItemReferenceVO(block, 2, 27, reference.Item1, reference.Item2).GetTextHighLevel(cube))));
+    }
+
+    private static FormulaSpecialFunctionParameterVO Parameter(string key, FormulaSpecialFunctionParameterType type, bool output = false, bool optional = false)
+    {
+        var parameter = new FormulaSpecialFunctionParameterVO { Key = key, Name = key, IsOutput = output, Optional = optional };
+        parameter.AddType(type);
+        return parameter;
+    }
+
+    [Fact]
+    public void V8_FunctionsAsTextAndSyntax()
+    {
+        var (cube, account, members, formula) = SalesFormula();
+        var function = new FormulaSpecialFunctionVO { Key = "GROW", Text = "GROW", Expression = "{Parameter,a} * {Parameter,n} + {Time}" };
+        function.AddParameter(Parameter("r", FormulaSpecialFunctionParameterType.Member, output: true));
+        function.AddParameter(Parameter("a", FormulaSpecialFunctionParameterType.Member));
+        function.AddParameter(Parameter("n", FormulaSpecialFunctionParameterType.IntegerPositive, optional: true));
+        FormulaSpecialItemFunctionVO Call(decimal number)
+        {
+            var item = new FormulaSpecialItemFunctionVO(formula.Block, function);
+            item.Add(Member(item, account, null, members["Revenue"]));
+            item.Add(new FormulaSpecialItemNumberVO(item, number));
+            return item;
+        }
+
+        Assert.Equal("( [Account].[Main].[&2] * 3 + Time )", Flat(Call(3).GetFormulaText(cube)));
+        Assert.Equal("( [Account].[Main].[&2] * + Time )", Flat(Call(2.5m).GetFormulaText(cube)));
+        Assert.Equal("x = GROW(y, 3)", function.GetText(new List<string> { "x", "y", "3" }, true));
+        Assert.Equal("GROW(x, y)", function.GetText(new List<string> { "x", "y" }, false));
+        Assert.Equal(("GROW([a], [n])", "GROW([r], [a], [n])"), (function.GetSyntax(false, false), function.GetSyntax(true, false)));
+        var positive = new FormulaSpecialFunctionVO { Text = "{p0} > {p1}", Title = "Greater" };
+        Assert.Equal(("Sales > 0", "Greater"), (positive.GetText(new List<string> { "Sales", "0" }, false, true), positive.GetSyntax(false, true)));
+    }
+
+    [Fact]
+    public void V10_HowAFormulaRuns()
+    {
+        var (cube, account, members, formula) = SalesFormula();
+        var aggregation = Attribute(AttributeVO.getDefaultAggregationFunction());
+        members["Sales"].getProperties().Add(new PropertyVO(aggregation, CubeVO.GetAggregationFunctionLastChild(null)));
+        members["Rent"].getProperties().Add(new PropertyVO(aggregation, cube.AggregationFunctionSum));
+        ScopeVO Scope(params MemberVO[] scopeMembers)
+        {
+            var scope = new ScopeVO();
+            scope.Add(cube.getTimeDimension());
+            scope.Add(account).Add(scopeMembers.ToList(), Torvadex.Torvadex.VO.Forms.MemberRelationship.Member);
+            return scope;
+        }
+
+        Assert.True(formula.MustPersistZero(Scope(members["Sales"])));
+        Assert.True(formula.MustPersistZero(Scope(members["Rent"])));
+        Assert.False(SalesFormula().Formula.MustPersistZero(Scope(members["Sales"], members["Rent"])));
+        Assert.False(SalesFormula().Formula.MustPersistZero(Scope()));
+        Assert.True(formula.GetAllowFilterScenarioType(cube.getScenarioDimension(), cube.getTimeDimension()));
+        var timeFormula = SalesFormula().Formula;
+        timeFormula.Block.Add(Member(timeFormula.Block, cube.getTimeDimension(), null, members["2026"]));
+        Assert.False(timeFormula.GetAllowFilterScenarioType(cube.getScenarioDimension(), cube.getTimeDimension()));
+        var inner = formula.Block[0].As<FormulaSpecialBlockVO>();
+        Assert.Equal((true, false), (formula.Block.IsGrouping, inner.IsGrouping));
+        Assert.False(formula.Block.HasIteration);
+        inner.Add(new FormulaSpecialItemOperatorVO(inner, FormulaSpecialItemOperatorType.Plus));
+        var previous = new FormulaSpecialItemMemberVO(inner);
+        previous.Add(cube.getTimeDimension(), "PrevMember");
+        inner.Add(previous);
+        Assert.True(formula.Block.HasIteration);
+        Assert.False(inner.UseFullOuterJoinBlock);
+    }
+
+    [Fact]
+    public void V11_RewritesOfAFormula()
+    {
+        var (cube, account, members, formula) = SalesFormula();
+        var block = formula.Block;
+        var values = new FormulaSpecialBlockVO(block);
+        foreach (var (number, type) in new[] { (2m, FormulaSpecialItemOperatorType.Plus), (3m, FormulaSpecialItemOperatorType.Mult), (4m, FormulaSpecialItemOperatorType.Minus), (1m, FormulaSpecialItemOperatorType.Unknow) })
+        {
+            values.Add(new FormulaSpecialItemNumberVO(values, number));
+            if (type != FormulaSpecialItemOperatorType.Unknow)
+                values.Add(new FormulaSpecialItemOperatorVO(values, type));
+        }
+        Assert.Equal(13m, values.ValueBlock);
+
+        var iif = new FormulaSpecialItemConditionalInlineVO(block);
+        iif.ConditionalStatement = new FormulaSpecialBlockVO(iif);
+        iif.ConditionalStatement.Add(new FormulaSpecialItemNumberVO(iif.ConditionalStatement, 1));
+        iif.TrueStatement = new FormulaSpecialBlockVO(iif);
+        iif.TrueStatement.Add(Member(iif.TrueStatement, account, null, members["Rent"]));
+        iif.FalseStatement = new FormulaSpecialBlockVO(iif);
+        iif.FalseStatement.Add(Member(iif.FalseStatement, account, null, members["Rent"]));
+        block.Add(new FormulaSpecialItemOperatorVO(block, FormulaSpecialItemOperatorType.Division));
+        block.Add(iif);
+        var clone = formula.Clone();
+
+        block.MinifyContent();
+        Assert.Equal("( [Account].[Main].[&2] * 2 ) + [Account].[Main].[&3] / ( [Account].[Main].[&6] )", Flat(block.GetFormulaText(cube)));
+        block.ProtectDivisionByZeroExcel();
+        Assert.Equal(3, block.Count);
+        Assert.IsType<FormulaSpecialItemAliveFunctionVO>(block[2]);
+        var byZero = new FormulaSpecialBlockVO(block);
+        byZero.Add(Member(byZero, account, null, members["Rent"]));
+        byZero.Add(new FormulaSpecialItemOperatorVO(byZero, FormulaSpecialItemOperatorType.Division));
+        byZero.Add(new FormulaSpecialItemNumberVO(byZero, 0));
+        byZero.ProtectDivisionByZeroExcel();
+        Assert.Equal(0m, Assert.IsType<FormulaSpecialItemNumberVO>(Assert.Single(byZero)).Number);
+
+        Assert.Equal(5, clone.Block.Count);
+        Assert.NotSame(formula.Block[0], clone.Block[0]);
+        Assert.Same(clone.Block, clone.Block[0].Parent);
+        var selfRecursive = SalesFormula().Formula.Block;
+        selfRecursive.RemoveAt(0);
+        selfRecursive.RemoveAt(0);
+        Assert.True(selfRecursive.CanTransformSelfRecursive);
+        selfRecursive.TransformSelfRecursive();
+        Assert.IsType<FormulaSpecialItemLagVO>(Assert.Single(selfRecursive));
+    }
+
+    [Fact]
+    public void V9_WhatAFormulaHolds()
+    {
+        var (cube, account, members, formula) = SalesFormula();
+
+        Assert.Equal(new[] { account }, formula.GetAllDimensions());
+        Assert.True(formula.IsDimensionUsed(account));
+        Assert.False(formula.IsDimensionUsed(cube.getTimeDimension()));
+        Assert.Equal(new[] { members["Revenue"], members["Costs"] }, formula.GetFormulaMembers(account));
+        Assert.True(formula.Contains(members["Costs"]));
+        Assert.False(formula.Contains(members["Rent"]));
+        var context = Assert.Single(formula.CreateContext(cube));
+        Assert.Equal(("acc", "[Account].[Main].[Total].[Revenue].[Sales]"), (context.Key, Assert.Single(context.Value)));
+        Assert.Equal((true, true, false, false, false), (formula.Block.HasBlock, formula.Block.HasOperatorPlus, formula.Block.HasOperatorMinus, formula.Block.HasConditional, formula.Block.HasOnlyNumbers));
+    }
+}
+
+internal static class ItemExtensions
+{
+    public static T As<T>(this FormulaSpecialItemVO item) where T : FormulaSpecialItemVO => (T)item;
+}
