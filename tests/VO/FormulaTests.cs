@@ -173,6 +173,129 @@ public class FormulaTests
     }
 
     [Fact]
+    public void V12_CyclesAndExecutionBookkeeping()
+    {
+        var formulas = Enumerable.Range(1, 4).Select(code => new FormulaSpecialVO { FormulaOriginal = new FormulaVO { Code = code } }).ToList();
+        var manager = new FormulaSpecialManagerVO();
+        manager.Cycles.Add(new FormulaSpecialCycleVO { Recursion = true, FormulasCode = new List<int> { 2, 4 } });
+        manager.Cycles.Add(new FormulaSpecialCycleVO { CircularReference = true, FormulasCode = new List<int> { 3 } });
+
+        Assert.Equal(new[] { new List<int> { 1, 0, 1, 3 }, new List<int> { 0, 1, 2 } }, manager.GetCycles(formulas));
+
+        var execution = new FormulaSpecialExecutionManagerVO(new Dictionary<int, CubeVO>(), new List<FormulaSpecialVO> { formulas[0], formulas[0] });
+        execution.AddExecution(formulas[1]);
+        execution.AddExecuted(formulas[1]);
+        execution.AddUpdated(formulas[2]);
+        Assert.Equal((true, false, true, false, true), (execution.IsDirectly(1), execution.IsDirectly(2), execution.IsExecuted(2), execution.IsExecuted(3), execution.IsUpdated(formulas[2])));
+        execution.AddCommonTableExpression(5, "a", "SELECT 1", null, null, null);
+        execution.AddCommonTableExpression(5, "b", "SELECT 2", "#b", "SELECT * INTO #b", "CREATE TABLE #b (v int)");
+        execution.AddCommonTableExpression(null, "c", "SELECT 3", null, null, null);
+        Assert.Equal("WITH a AS (\nSELECT 1\n), \nb AS (\nSELECT 2\n)\n", execution.GetCommonTableExpressions(5).Replace(Environment.NewLine, "\n"));
+        Assert.Equal("#b", Assert.Single(execution.GetCommonTableExpressionsTemporaryTables(5)).TableTemporaryName);
+        Assert.Equal(string.Empty, execution.GetCommonTableExpressions(6));
+        execution.Reset();
+        Assert.Equal((true, false, string.Empty), (execution.IsDirectly(1), execution.IsExecuted(2), execution.GetCommonTableExpressions(5)));
+    }
+
+    [Fact]
+    public void V13_CubeFormulaGroupsAndFormulaOrder()
+    {
+        var (cube, account, members, _) = SalesFormula();
+        var plan = new FormulaGroupVO { Name = "Plan" };
+        Assert.True(cube.AddFormulaGroup(plan));
+        Assert.True(cube.AddFormulaGroup(new FormulaGroupVO { Code = 7, Name = "Actual" }));
+        Assert.False(cube.AddFormulaGroup(new FormulaGroupVO { Name = "Plan" }));
+        var next = new FormulaGroupVO { Name = "Next" };
+        Assert.True(cube.AddFormulaGroup(next));
+        Assert.Equal((1, 8, "Actual"), (plan.Code, next.Code, cube.GetFormulaGroup("actual").Name));
+        Assert.True(cube.EditFormulaGroup(new FormulaGroupVO { Code = 1, Name = "Forecast" }));
+        Assert.Equal("Forecast", cube.GetFormulaGroup(1).Name);
+
+        cube.Formulas.Add(new FormulaVO { Code = 3, Position = 2, GroupCode = 1, FormulaUsingNames = "Sales = 1" });
+        cube.Formulas.Add(new FormulaVO { Position = 1, FormulaUsingNames = "Costs = 2" });
+        members["Rent"].Formula = new FormulaVO { Position = 1, FormulaUsingNames = "Rent = 3" };
+        Assert.Equal(new[] { "Rent = 3", "Costs = 2", "Sales = 1" }, CubeVO.generateListFormulas(cube).Select(formula => formula.FormulaUsingNames));
+        Assert.Equal(("Rent", 1), (Assert.Single(CubeVO.generateListMembersWithFormulas(cube)).MemberName, CubeVO.generateListMembersWithFormulas(cube)[0].MemberFormulaPosition));
+        cube.RecalculateFormulaIdentityBasedInFormulas();
+        Assert.Equal((4, 5), (cube.Formulas[1].Code.Value, cube.GenerateFormulaIdentity()));
+        Assert.True(cube.RemoveFormulaGroup(cube.GetFormulaGroup(1)));
+        Assert.Null(cube.Formulas[0].GroupCode);
+
+        var formula = cube.Formulas[0];
+        var clone = formula.Clone();
+        Assert.True(formula.IsEqual(clone));
+        clone.FormulaUsingNames = "Sales = 2";
+        Assert.False(formula.IsEqual(clone));
+    }
+
+    [Fact]
+    public void V14_DimensionFunctionMembers()
+    {
+        var (cube, account, members, formula) = SalesFormula();
+        var operand = new FormulaSpecialItemOperandVO(formula.Block);
+        var itemDimension = operand.Add(account);
+        List<string> Members(string function) => new FormulaSpecialItemDimensionFunctionVO(itemDimension, function).GetMembers().Select(member => member.getName()).ToList();
+
+        Assert.Equal(new[] { "Sales" }, Members("[Account].[Main].[2].Children"));
+        Assert.Equal(new[] { "Sales", "Rent" }, Members("Descendants([Account].[Main].[1], , Leaves)"));
+        Assert.Equal(new[] { "Total", "Revenue", "Costs", "Sales", "Rent" }, Members("[Account].[Main].[99].Children"));
+    }
+
+    [Fact]
+    public void V15_CalculationExpressions()
+    {
+        var (cube, account, members, formula) = SalesFormula();
+        var calculated = new MemberCalculatedVO { Name = "Margin" };
+        var expressions = new FormulaSpecialCalculationExpressionCollectionVO();
+        var first = expressions.Create(1, 2, calculated, null, false);
+        Assert.Null(expressions.Create(1, 2, calculated, null, false));
+        Assert.Same(first, expressions.Find(1, 2, calculated));
+
+        Assert.True(expressions.AddItemClone(1, 2, calculated, new FormulaSpecialItemReferenceVO(null, 0, 0, FormulaSpecialItemReferenceType.Numeric, false)));
+        Assert.True(expressions.AddItemClone(1, 2, calculated, new FormulaSpecialItemOperatorVO(null, FormulaSpecialItemOperatorType.Plus)));
+        Assert.True(expressions.Down(1, 2, calculated));
+        Assert.True(expressions.AddItemClone(1, 2, calculated, new FormulaSpecialItemNumberVO(null, 2)));
+        Assert.True(expressions.Up(1, 2, calculated));
+        Assert.False(expressions.Up(1, 2, calculated));
+        Assert.True(expressions.AddItemClone(1, 2, calculated, new FormulaSpecialItemOperatorVO(null, FormulaSpecialItemOperatorType.Mult)));
+        Assert.False(expressions.AddItemClone(5, 5, calculated, new FormulaSpecialItemNumberVO(null, 1)));
+        var second = expressions.Create(3, 0, calculated, null, false);
+        second.Block.Add(new FormulaSpecialItemNumberVO(second.Block, 1.5m));
+
+        Assert.Equal("[1,2] = [0,0] + ( 2 ) *###[3,0] = 1.5", Flat(expressions.Serialize()).Replace(" ### ", "###"));
+        Assert.Equal(1, expressions.FindIndex(3, 0));
+        expressions.Remove(first);
+        Assert.Equal(0, expressions.FindIndex(3, 0));
+    }
+
+    [Fact]
+    public void V16_CalculatedMembers()
+    {
+        var time = Dimension("tim", "Time", DimensionVO.getTypeTime());
+        var form = new Torvadex.Torvadex.VO.Forms.FormVO();
+        var filter = new Torvadex.Torvadex.VO.Forms.FormFilterVO();
+        filter.Members.AddRange(new[] { 0, 1, 2 }.Select(index => new Torvadex.Torvadex.VO.Forms.FormFilterMemberVO { MemberCalculatedIndex = index }));
+        form.Rows.Add(filter);
+        var calculated = form.MembersCalculated;
+        var growth = new MemberCalculatedVO { Name = "Growth", DimensionID = "tim" };
+        var ratio = new MemberCalculatedVO { Name = "Ratio", DimensionID = "tim" };
+        var saved = new MemberCalculatedVO { Name = "Saved", Code = 40, DimensionID = "acc" };
+        calculated.Add(growth);
+        calculated.Add(ratio);
+        calculated.Add(saved);
+
+        Assert.Equal((-2, -3, 40), (growth.Code, ratio.Code, saved.Code));
+        Assert.Equal("[Time].[Time].[&-3]", ratio.GenerateUniqueID(time));
+        Assert.Equal(-3, MemberCalculatedVO.GetMemberCalculatedCode(time, ratio.GenerateUniqueID(time)));
+        Assert.Null(MemberCalculatedVO.GetMemberCalculatedCode(time, "[Account].[Account].[&-3]"));
+        Assert.Equal(new[] { growth, ratio }, calculated.FindAll("tim"));
+        Assert.True(calculated.Remove(ratio));
+        Assert.False(calculated.Remove(ratio));
+        Assert.Equal(new int?[] { 0, 1 }, filter.Members.Select(member => member.MemberCalculatedIndex));
+        Assert.True(growth.Equal(growth.Clone()));
+    }
+
+    [Fact]
     public void V9_WhatAFormulaHolds()
     {
         var (cube, account, members, formula) = SalesFormula();

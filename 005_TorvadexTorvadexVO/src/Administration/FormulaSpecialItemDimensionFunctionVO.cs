@@ -102,7 +102,7 @@ namespace Torvadex.Torvadex.VO.Administration
             if (member == null)
                 return null;
 
-            scopeDimension.Add(member, MemberRelationship.Descendants);
+            scopeDimension.Add(member, MemberRelationship.DescendantsLeaves);
 
             return scopeDimension.GetAllMembersInScope();
         }
