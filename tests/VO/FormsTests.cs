@@ -63,4 +63,74 @@ public class FormsTests
         Assert.Equal((1, string.Empty), (drill.CountView, drill.ViewDimensionId));
         Assert.Equal(new[] { FormDrillActionType.Up, FormDrillActionType.DriversValues, FormDrillActionType.None }, new[] { "U", FormDrillVO.DrillActionTypeToString(FormDrillActionType.DriversValues), "?" }.Select(FormDrillVO.DrillActionTypeFromString));
     }
+
+    [Fact]
+    public void V22_CellsByContextAndHash()
+    {
+        var (cube, _, _, members) = Planning();
+        var table = FormTables.Page(cube, members);
+        var context = new Dictionary<string, string> { ["acc"] = "[Account].[Main].[&6]", ["tim"] = "[Time].[Time].[&1]", ["sce"] = "[Scenario].[Scenario].[&1]" };
+
+        Assert.Equal(20m, table.GetFormTableCell(context).Value);
+        Assert.Equal(20m, table.GetFormTableCellHash(context).Value);
+        Assert.Null(table.GetFormTableCellHash(new Dictionary<string, string>(context) { ["sce"] = "[Scenario].[Scenario].[&2]" }));
+        Assert.Equal(new[] { 10m, 30m }, table.GetFormTableCellsHash(new Dictionary<string, List<string>> { ["acc"] = new() { "[Account].[Main].[&4]", "[Account].[Main].[&2]" }, ["sce"] = new() { "[Scenario].[Scenario].[&1]" } }).Select(cell => cell.Value.Value));
+        Assert.Empty(table.GetFormTableCellsHash(new Dictionary<string, List<string>> { ["sce"] = new() { "[Scenario].[Scenario].[&2]" } }));
+        Assert.Equal((true, false), (table.IsLeaf(0, 0), table.IsLeaf(2, 0)));
+    }
+
+    [Fact]
+    public void V23_ChangesOfAPage()
+    {
+        var (cube, _, _, members) = Planning();
+        var table = FormTables.Page(cube, members);
+        table.SetCellValueNew(0, 0, 15);
+        table.SetCellValueNew(1, 0, 20);
+
+        var change = Assert.Single(table.GetChanges());
+        Assert.Equal((10m, 15m, 0, 0), (change.Value, change.ValueNew, change.RowIndex, change.ColumnIndex));
+        var context = table.CreateContextUpdated();
+        Assert.Equal(new[] { "[Account].[Main].[&4]" }, context["acc"]);
+        Assert.Equal(new[] { "[Scenario].[Scenario].[&1]" }, context["sce"]);
+
+        var other = FormTables.Page(cube, members);
+        other.Cells[2, 0].Value = 31;
+        var stale = FormTables.Page(cube, members);
+        stale.SetCellValueNew(2, 0, 40);
+        var changes = table.GetChanges().Concat(stale.GetChanges()).ToList();
+        Assert.False(other.SetChanges(changes));
+        Assert.Equal(new[] { FormTableCellChangeType.Success, FormTableCellChangeType.OriginalValueDifferent }, changes.Select(item => item.ChangeType));
+        Assert.Equal((15m, 31m), (other.Cells[0, 0].ValueNew, changes[1].Value));
+    }
+
+    [Fact]
+    public void V24_RowsColumnsAndNodes()
+    {
+        var (cube, _, _, members) = Planning();
+        var cells = FormTables.Page(cube, members).Cells;
+        var third = cells[2, 0];
+        cells.Add(5, 0, 1);
+        cells.Add(6, 1, 1);
+        cells.Add(7, 2, 1);
+
+        Assert.True(cells.RemoveRow(1));
+        Assert.False(cells.RemoveRow(5));
+        Assert.Equal((2, 1), (cells.CountRows, third.RowIndex));
+        cells.SwapColumn(0, 1);
+        Assert.Equal(new decimal?[] { 5, 10, 7, 30 }, cells.Select(cell => cell.Value));
+        cells.Reindex();
+        Assert.Equal((1, 1), (third.RowIndex, third.ColumnIndex));
+
+        var root = new FormTableNodeVO { Dimension = 1, DimensionName = "Account", Level = 0, LevelCaption = "Total", Expanded = true, ColSpan = 1 };
+        var child = root.add();
+        child.Dimension = 1; child.DimensionName = "Account"; child.Level = 1; child.LevelCaption = "Group"; child.ColSpan = 2;
+        var other = child.add();
+        other.Dimension = 2; other.DimensionName = "Time";
+        var attribute = root.add();
+        attribute.Id = "Attribute"; attribute.DimensionId = "acc"; attribute.AttributeId = "color";
+        Assert.Equal((3, 1, 1, 0), (child.ColSpanAbsolute, child.NivelDimension, root.MaxNivelDimension, other.NivelDimension));
+        Assert.Same(root, child.ParentRootDimension);
+        Assert.Equal(("Group", true, false), (child.GetLevelCaption(1), child.IsAllChildremFromOtherDimension, root.IsAllChildremFromOtherDimension));
+        Assert.Same(attribute, Assert.Single(root.GetNodes("acc")));
+    }
 }
