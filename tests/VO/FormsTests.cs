@@ -1,6 +1,7 @@
 using Torvadex.Torvadex.VO.Administration;
 using Torvadex.Torvadex.VO.Analysis;
 using Torvadex.Torvadex.VO.Forms;
+using System.Globalization;
 using Xunit;
 using static MelveRo.Tests.VO.Cubes;
 
@@ -132,5 +133,76 @@ public class FormsTests
         Assert.Same(root, child.ParentRootDimension);
         Assert.Equal(("Group", true, false), (child.GetLevelCaption(1), child.IsAllChildremFromOtherDimension, root.IsAllChildremFromOtherDimension));
         Assert.Same(attribute, Assert.Single(root.GetNodes("acc")));
+    }
+
+    [Fact]
+    public void V25_CellTextsAndMaskSections()
+    {
+        var (cube, _, _, members) = Planning();
+        var table = FormTables.Page(cube, members);
+        var culture = CultureInfo.GetCultureInfo("en-US");
+        var cell = table.Cells[0, 0];
+        cell.Value = -1234.5m;
+        cell.Decimals = 2;
+        cell.PrefixNegative = "(";
+        cell.SuffixNegative = ")";
+        cell.Absolute = true;
+        Assert.Equal(("(1,234.50)", "-1234.5"), (cell.GetShowValue(culture), cell.GetFormattedValue(culture)));
+        cell.DisableThousandSeparatorNegative = true;
+        Assert.Equal("1234.50", cell.GetShowValue(culture, false));
+
+        var percentage = table.Cells[1, 0];
+        percentage.RowMembers[0].IsPercentage = true;
+        percentage.Value = 0.125m;
+        percentage.Decimals = 1;
+        Assert.Equal(("12.5%", "12.5"), (percentage.GetShowValue(culture), percentage.GetFormattedValue(culture)));
+        var date = table.Cells[2, 0];
+        date.CellType = FormTableCellType.Date;
+        date.Value = (decimal)new DateTime(2026, 3, 31).ToOADate();
+        Assert.Equal("3/31/2026", date.GetShowValue(culture));
+        date.CellType = FormTableCellType.Integer;
+        date.Value = 0;
+        Assert.Equal(string.Empty, date.GetShowValue(culture));
+
+        var mask = new MultiFormSourceFormatMaskVO { SectionPositive = new MultiFormSourceFormatMaskSectionVO(), SectionZero = new MultiFormSourceFormatMaskSectionVO() };
+        Assert.Same(mask.SectionPositive, mask.GetSection(cell));
+        Assert.False(mask.Absolute);
+        table.Cells[0, 0].Value = 0;
+        Assert.Same(mask.SectionZero, mask.GetSection(table.Cells[0, 0]));
+        Assert.Null(mask.GetSection(date));
+    }
+
+    [Fact]
+    public void V26_FormatsByMemberAndContext()
+    {
+        var (cube, account, _, members) = Planning();
+        var color = Attribute("color");
+        account.getAttributes().Add(color);
+        members["Sales"].getProperties().Add(new PropertyVO(color, "red"));
+        members["Rent"].getProperties().Add(new PropertyVO(color, "red"));
+        members["Costs"].getProperties().Add(new PropertyVO(color, "blue"));
+        var format = new MultiFormSourceFormatVO();
+        var items = format.Contexts.Create("acc").Items;
+        items.Create(MultiFormSourceFormatContextItemType.Value, MultiFormSourceFormatContextItemSubType.Bold, MultiFormSourceFormatContextItemObjectType.MemberID, "4", null, MultiFormSourceFormatContextItemObjectType.Text, "true");
+        var byColor = items.Create(MultiFormSourceFormatContextItemType.Value, MultiFormSourceFormatContextItemSubType.BackgroundColor, MultiFormSourceFormatContextItemObjectType.Attribute, "color", "red", MultiFormSourceFormatContextItemObjectType.Attribute, "color");
+        format.Contexts.Create(string.Empty).Items.Create(MultiFormSourceFormatContextItemType.Value, MultiFormSourceFormatContextItemSubType.Font, MultiFormSourceFormatContextItemObjectType.Any, null, null, MultiFormSourceFormatContextItemObjectType.Text, "Arial");
+        var manager = new MultiFormSourceFormatManagerVO(cube, format);
+        var sales = FormTableDimensionMemberVO.Create(account, members["Sales"]);
+        var revenue = FormTableDimensionMemberVO.Create(account, members["Revenue"]);
+
+        Assert.Equal("true", manager.GetFormat(sales, MultiFormSourceFormatContextItemType.Value, MultiFormSourceFormatContextItemSubType.Bold));
+        Assert.True(manager.HasFormat(sales, MultiFormSourceFormatContextItemType.Value, MultiFormSourceFormatContextItemSubType.Bold));
+        Assert.False(manager.HasFormat(revenue, MultiFormSourceFormatContextItemType.Value, MultiFormSourceFormatContextItemSubType.Bold));
+        Assert.Equal("red", manager.GetFormatUniqueID(members["Rent"].GenerateUniqueId(account), MultiFormSourceFormatContextItemType.Value, MultiFormSourceFormatContextItemSubType.BackgroundColor));
+        Assert.Null(manager.GetFormatUniqueID(members["Costs"].GenerateUniqueId(account), MultiFormSourceFormatContextItemType.Value, MultiFormSourceFormatContextItemSubType.BackgroundColor));
+        Assert.Equal("Arial", manager.GetFormat("acc", MultiFormSourceFormatContextItemType.Value, MultiFormSourceFormatContextItemSubType.Font));
+        Assert.True(manager.ContainsFormat("acc", MultiFormSourceFormatContextItemType.Value, MultiFormSourceFormatContextItemSubType.Bold));
+        Assert.False(manager.ContainsFormat("acc", MultiFormSourceFormatContextItemType.Header));
+        Assert.Equal(new[] { "blue", "red" }, manager.CreateKeys(cube, format.Contexts.GetContext("acc"), byColor));
+
+        var text = byColor.Serialize();
+        var back = new MultiFormSourceFormatContextItemVO(text);
+        Assert.Equal((byColor.SubType, byColor.ReferenceType, "color", "red", byColor.DefinitionType, "color"), (back.SubType, back.ReferenceType, back.Reference, back.ReferenceValue, back.DefinitionType, back.Definition));
+        Assert.Equal(text, back.Serialize());
     }
 }

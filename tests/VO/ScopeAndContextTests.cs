@@ -1,4 +1,5 @@
 using Torvadex.Torvadex.VO.Administration;
+using Torvadex.Torvadex.VO.Analysis;
 using Torvadex.Torvadex.VO.Forms;
 using Xunit;
 using static MelveRo.Tests.VO.Cubes;
@@ -78,5 +79,39 @@ public class ScopeAndContextTests
         copy.Insert(other);
         Assert.Equal((true, false, false), (copy.HasItem("acc", "b"), copy.HasItem("sce", "b"), copy.HasItem("tim", "a")));
         Assert.Equal(new[] { "a", "b" }, copy.Get("acc"));
+    }
+
+    [Fact]
+    public void V21_CubeUpdatesMergeByContext()
+    {
+        CubeUpdateVO Update(string scenario, params (string Member, decimal Value)[] changes)
+        {
+            var update = new CubeUpdateVO();
+            update.AddContext("sce", scenario);
+            update.AddContext("tim", "2026");
+            update.AddContext("tim", "2026");
+            foreach (var change in changes)
+                update.AddChange("acc", change.Member, CubeUpdateValueOperatorType.Plus, change.Value);
+            return update;
+        }
+        var updates = new CubeUpdateCollectionVO();
+        updates.Add(Update("Budget", ("Sales", 1)));
+        updates.Add(Update("Budget", ("Sales", 5), ("Rent", 2)));
+        updates.Add(Update("Forecast", ("Sales", 3)));
+
+        Assert.Equal(2, updates.Count);
+        var budget = updates.GetCubeUpdate(0);
+        Assert.Equal((2, 5m, 2m), (budget.GetCountChangeValues("acc"), budget.GetCubeUpdateValue("acc", "Sales").Value, budget.GetCubeUpdateValue("acc", "Rent").Value));
+        Assert.Equal(new[] { "Sales", "Rent" }, budget.CreateContext()["acc"]);
+        Assert.Equal(new[] { "2026" }, budget.GetContextValues("tim"));
+        Assert.Same(budget, updates.GetCubeUpdateSameContext(Update("Budget")));
+
+        var context = new DriverAnalysisContextVO { ApplicationCode = 12, Context = new() { ["acc"] = "Sales" } };
+        var clone = context.Clone();
+        Assert.True(context.IsEqual(clone));
+        clone.Context["acc"] = "Rent";
+        Assert.False(context.IsEqual(clone));
+        Assert.True(new DriverAnalysisPageVO { ApplicationCode = 12, DimensionID = "acc" }.IsEqual(new DriverAnalysisPageVO { ApplicationCode = 12, DimensionID = "acc", IsReadOnly = true }));
+        Assert.False(new DriverAnalysisPageVO { ApplicationCode = 12, DimensionID = "acc" }.IsEqual(new DriverAnalysisPageVO { ApplicationCode = 12, DimensionID = "tim" }));
     }
 }
