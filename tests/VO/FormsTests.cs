@@ -205,4 +205,124 @@ public class FormsTests
         Assert.Equal((byColor.SubType, byColor.ReferenceType, "color", "red", byColor.DefinitionType, "color"), (back.SubType, back.ReferenceType, back.Reference, back.ReferenceValue, back.DefinitionType, back.Definition));
         Assert.Equal(text, back.Serialize());
     }
+
+    [Fact]
+    public void V27_FormCopiesNamesAndFilters()
+    {
+        var (cube, account, _, members) = Planning();
+        account.getAttributes().Add(Attribute("color"));
+        var budget = new FormVO { Id = "1", Name = "Budget", Folder = true };
+        var xml = new Torvadex.Torvadex.VO.XMLVO();
+        xml.setXmlName(budget.CreateName());
+        budget.XML = xml;
+        var form = new FormVO { Id = "2", Name = "Sales", Parent = budget, ParentID = "1", ShowRolloutMonth = true };
+        var filter = new FormFilterVO { DimensionId = "acc", DesignTypeHiddenType = Torvadex.Torvadex.VO.WebDataSelectorDimensionFieldType.Attribute, DesignTypeHiddenSubType = "color" };
+        filter.Members.Add(new FormFilterMemberVO { MemberId = "4", Aggregation = MemberRelationship.Member });
+        filter.DesignFilters.Add(new FormFilterDesignVO { DesignType = FormFilterType.WebDropDownTree });
+        filter.DesignFilters.Add(new FormFilterDesignVO { DesignType = FormFilterType.WebDataSelector });
+        form.Pages.Add(filter);
+
+        Assert.Equal(("/Budget/", "/Budget/Sales"), (budget.CreateName(), form.CreateName()));
+        var clone = form.Clone();
+        Assert.NotSame(filter, clone.Pages[0]);
+        Assert.True(filter.IsEqual(clone.Pages[0]));
+        clone.Pages[0].Members[0].Aggregation = MemberRelationship.Children;
+        Assert.False(filter.IsEqual(clone.Pages[0]));
+        Assert.False(form.HasChangedStructure(clone));
+        clone.ShowRolloutMonth = false;
+        Assert.True(form.HasChangedStructure(clone));
+        Assert.Equal(new[] { FormFilterType.WebDropDownTree, FormFilterType.WebDataSelector }, filter.CreateFiltersFromDesigners().Select(item => item.DesignType));
+        Assert.Equal("Account (color) ", filter.GetPageName(cube, form));
+        filter.ParameterCode = form.Parameters.Create("Region").Code;
+        Assert.Equal("Region", filter.GetPageName(cube, form));
+        Assert.Equal(("acc|color", "acc"), (FormFilterVO.GetPageId("acc", Torvadex.Torvadex.VO.WebDataSelectorDimensionFieldType.Attribute, "color"), FormFilterVO.GetPageId("acc", Torvadex.Torvadex.VO.WebDataSelectorDimensionFieldType.Name, "color")));
+    }
+
+    [Fact]
+    public void V28_CellDetailTotals()
+    {
+        CellValueDetailVO Detail(char operatorType, decimal value, params CellValueDetailVO[] children)
+        {
+            var detail = new CellValueDetailVO { OperatorType = operatorType, Value = value };
+            detail.ChildrenValueDetail.AddRange(children);
+            return detail;
+        }
+        var cell = new CellDetailVO();
+        cell.ValueDetails.Add(Detail('+', 10));
+        cell.ValueDetails.Add(Detail('-', 99, Detail('+', 3), Detail('*', 2)));
+        cell.ValueDetails.Add(Detail('/', 0));
+        cell.ValueDetails.Add(Detail('*', 3));
+        cell.ValueDetails.Add(Detail('~', 50));
+
+        Assert.Equal(12m, cell.CalculateTotalValue());
+        Assert.Equal(6m, cell.ValueDetails[1].Value);
+    }
+
+    [Fact]
+    public void V29_MultiSourceCellsAndStructure()
+    {
+        var tabs = new MultiFormTabCollectionVO();
+        var first = tabs.Create("First");
+        tabs.Create("Middle", 0);
+        var second = tabs.Create("Second", 0);
+        var sources = new MultiFormSourceCollectionVO();
+        var form = sources.Create(first, MultiFormSourceType.Form, 1, 12, "Sales form");
+        var data = sources.Create(second, MultiFormSourceType.DataForm, 2, 12, "Data form");
+        var multiForm = new MultiFormVO();
+        var cells = multiForm.Cells;
+        var page = cells.Create(form, MultiFormCellType.Page, MultiFormSourceContextVO.Create("acc", "[Account].[Main].[&4]", "Sales;"), 0, 0, null);
+        form.Pages.Create("p1", "Account", page);
+        cells.Create(form, MultiFormCellType.Row, MultiFormSourceContextVO.Create("tim", "[Time].[Time].[&1]", "2026"), 1, 0, null);
+        cells.Create(data, MultiFormCellType.Row, MultiFormSourceContextVO.Create("acc", "color", "red", "Red"), 1, 1, null);
+        cells.Create(data, MultiFormCellType.Row, MultiFormSourceContextVO.Create("tim", "[Time].[Time].[&1]", "2026"), 2, 1, null);
+
+        Assert.Equal((2, 0, "Sales"), (second.Code, first.Code, page.Context.Name));
+        Assert.Equal(new[] { "Second", "First", "Middle" }, tabs.Select(tab => tab.Name));
+        Assert.Equal(2, cells.GetCells(form).Count);
+        Assert.Equal(2, cells.GetCellsTab(second).Count);
+        Assert.True(form.HasContextInPageOrRestrictions("acc"));
+        var structure = form.CreateStructure(multiForm, form);
+        Assert.Equal(new[] { "acc" }, structure[MultiFormCellType.Page]);
+        Assert.Equal(new[] { "tim" }, structure[MultiFormCellType.Row]);
+        Assert.Equal(new[] { "acc|color", "tim" }, data.CreateStructure(multiForm, data, true)[MultiFormCellType.Row]);
+        var before = new MultiFormVO();
+        before.Cells.AddRange(cells);
+        Assert.False(data.HasChangedStructure(multiForm, before, data));
+        cells.Remove(page);
+        Assert.Empty(form.Pages);
+        Assert.True(form.HasChangedStructure(multiForm, before, form));
+
+        var values = new MultiFormTableCellCollectionVO();
+        var value = values.Create(1, 0, 0, MultiFormTableCellValueType.Decimal, 5m);
+        values.Create(2, 0, 0, MultiFormTableCellValueType.Text, "note");
+        values.AcceptChanges();
+        Assert.False(values.HasChanges());
+        value.ValueDecimal = 6;
+        Assert.True(values.HasChanges());
+        Assert.Same(value, values.GetCell(0, 0, new List<int> { 3, 1, 2 }));
+        Assert.Equal("note", values.GetCellPreviousRow(1, 0, new List<int> { 2 }).ValueText);
+    }
+
+    [Fact]
+    public void V30_NodeSearchAndLinkedLists()
+    {
+        var nodes = new MultiFormNodeCollectionVO();
+        var north = nodes.Create("North", "n");
+        north.Nodes.Create("Northeast", "ne");
+        nodes.Create("south", "s");
+        nodes.Create("NORTH america", "na");
+
+        Assert.Equal(new[] { "n" }, nodes.GetNodesSearch("North").Select(node => node.Value));
+        Assert.Equal(new[] { "s" }, nodes.GetNodesSearch("SOUTH").Select(node => node.Value));
+        Assert.Equal(new[] { "ne" }, nodes.GetNodesSearch("Northe").Select(node => node.Value));
+        Assert.Equal(new[] { "n", "ne", "na" }, nodes.GetNodesSearch("orth").Select(node => node.Value));
+        Assert.Empty(nodes.GetNodesSearch("west"));
+        Assert.Null(nodes.GetNodesSearch(""));
+        Assert.Same(north.Nodes[0], nodes.GetNode("ne"));
+
+        var list = new Torvadex.Torvadex.VO.Administration.LinkedListVO();
+        list.LinkedListItems.Add(new Torvadex.Torvadex.VO.Administration.LinkedListItemVO { Code = 7, Description = "Approved" });
+        Assert.Equal(7m, list.GetValue("Approved"));
+        Assert.Null(list.GetValue("Rejected"));
+    }
 }
