@@ -325,4 +325,65 @@ public class FormsTests
         Assert.Equal(7m, list.GetValue("Approved"));
         Assert.Null(list.GetValue("Rejected"));
     }
+
+    [Fact]
+    public void V31_DataFormCopiesAndEquality()
+    {
+        var dataForm = new DataFormVO { Name = "Orders", DataTableCode = 3, Parent = new FormVO() };
+        var column = new DataFormFilterVO { Code = "c1", DataTableColumn = new Torvadex.Torvadex.VO.DataLoad.DataTableColumnVO { Code = 1, Name = "amount", TextLength = 10 }, FilterColumns = new List<string> { "a" } };
+        column.Orders.Add(new DataFormFilterVO { Code = "o1" });
+        dataForm.Columns.Add(column);
+        dataForm.Pages.Add(new DataFormFilterVO { Code = "p1", FilterDimension = new FormFilterVO { DimensionId = "acc" } });
+        dataForm.Rules.Add(new DataFormRuleVO());
+
+        Assert.False(dataForm.Equal(dataForm.Clone(false)));
+        var clone = dataForm.Clone(true);
+        Assert.True(dataForm.Equal(clone));
+        Assert.Same(dataForm.Parent, clone.Parent);
+        Assert.NotSame(column.FilterColumns, clone.Columns[0].FilterColumns);
+        Assert.Equal(("o1", 1), (clone.Columns[0].Orders[0].Code, clone.Rules.Count));
+        clone.Columns[0].DataTableColumn.TextLength = 20;
+        Assert.False(dataForm.Equal(clone));
+        var other = dataForm.Clone(true);
+        other.Pages[0].FilterDimension.DimensionId = "tim";
+        Assert.False(dataForm.Equal(other));
+    }
+
+    [Fact]
+    public void V32_FormTableManagerCaches()
+    {
+        var manager = new FormTableManagerVO();
+        var scenarios = new List<Torvadex.Torvadex.VO.Consolidation.ConsolidationScenarioVO>
+        {
+            new() { Scenario = 1, Type = Torvadex.Torvadex.VO.Consolidation.ConsolidationScenarioType.Opened },
+            new() { Scenario = 2, Type = Torvadex.Torvadex.VO.Consolidation.ConsolidationScenarioType.Closed },
+            new() { Scenario = 3, Type = Torvadex.Torvadex.VO.Consolidation.ConsolidationScenarioType.Opened },
+        };
+        Assert.Null(manager.RetrieveScenarios(12));
+        manager.LoadScenarios(12, scenarios);
+        Assert.Equal(new[] { 1, 3 }, manager.RetrieveScenariosPlanned(12).Select(scenario => scenario.Scenario));
+        Assert.Equal(new[] { 2 }, manager.RetrieveScenariosType(12, Torvadex.Torvadex.VO.Consolidation.ConsolidationScenarioType.Closed).Select(scenario => scenario.Scenario));
+        Assert.Empty(manager.RetrieveScenariosUnopened(12));
+        Assert.False(manager.IsRolesLoaded(12));
+        manager.LoadLinkedLists(12, new List<Torvadex.Torvadex.VO.Administration.LinkedListVO> { new() });
+        Assert.Single(manager.RetrieveLinkedLists(12));
+        Assert.Null(manager.RetrieveLinkedLists(13));
+        var contexts = new List<Dictionary<string, List<string>>> { new() { ["sce"] = new() { "1" } } };
+        manager.LoadScenarioContexts(12, Torvadex.Torvadex.VO.Consolidation.ConsolidationScenarioType.Opened, contexts);
+        Assert.True(manager.IsScenarioContextsLoaded(12, Torvadex.Torvadex.VO.Consolidation.ConsolidationScenarioType.Opened));
+        Assert.Same(contexts, manager.RetrieveScenarioContexts(12, Torvadex.Torvadex.VO.Consolidation.ConsolidationScenarioType.Opened));
+        Assert.False(manager.IsScenarioContextsLoaded(12, Torvadex.Torvadex.VO.Consolidation.ConsolidationScenarioType.Closed));
+    }
+
+    [Fact]
+    public void V33_BorderStylesParsedTolerantly()
+    {
+        BorderFormatValues? Read(string style) => Newtonsoft.Json.JsonConvert.DeserializeObject<FormFormatVO>("{\"Border\":{\"Top\":{\"LineStyle\":" + style + ",\"LineColor\":\"#000\"}}}").Border.Top.LineStyle;
+
+        Assert.Equal(new BorderFormatValues?[] { BorderFormatValues.Single, BorderFormatValues.Thick, null, null, null, BorderFormatValues.Double },
+            new[] { "\"Simple\"", "\"Thick\"", "\"thick\"", "\"\"", "null", "4" }.Select(Read));
+        var text = Newtonsoft.Json.JsonConvert.SerializeObject(new BorderFormat { LineColor = "#fff" });
+        Assert.DoesNotContain("LineStyle", text);
+        Assert.Contains("\"LineStyle\":2", Newtonsoft.Json.JsonConvert.SerializeObject(new BorderFormat { LineStyle = BorderFormatValues.Single }));
+    }
 }
