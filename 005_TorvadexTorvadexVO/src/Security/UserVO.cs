@@ -389,8 +389,8 @@ namespace Torvadex.Torvadex.VO.Security
 
         #region
         /// <summary>
-        /// Matches on the DATA_FORM object type whatever objectType is passed in, then compares the
-        /// XML code and the permission type.
+        /// Matches on the object type passed in, then compares the XML code and the permission
+        /// type.
         /// </summary>
         public bool HasPermission(objectTypes objectType, permissionTypes type, int code)
         {
@@ -399,7 +399,7 @@ namespace Torvadex.Torvadex.VO.Security
             {
                 PermissionVO actualPermission = userAllPermissions[i];
 
-                if (actualPermission.ObjectType == objectTypes.DATA_FORM && actualPermission.PermissionType == type)
+                if (actualPermission.ObjectType == objectType && actualPermission.PermissionType == type)
                 {
                     if (actualPermission.XML.getCode() == code)
                     {
