@@ -78,7 +78,8 @@ namespace Torvadex.Torvadex.VO.Administration
 
             e.AppendLine("END:VCALENDAR");
 
-            string serializedICalendar = e.ToString();
+            // AppendLine ends lines with the platform newline; iCalendar lines end with CRLF.
+            string serializedICalendar = e.ToString().Replace(Environment.NewLine, "\r\n");
 
             // Removes the final CRLF so the text ends at END:VCALENDAR.
             if (serializedICalendar.EndsWith("\r\n"))
