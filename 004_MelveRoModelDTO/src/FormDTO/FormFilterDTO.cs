@@ -377,7 +377,9 @@ namespace MelveRo.Model.DTO.FormDTO
             {
                 return;
             }
-            int hierarchyIndex = filter.HierarchyCode ?? dimension.Hierarchys.GetMemberHierarchy(member).Code;
+            // The hierarchy code is turned into the hierarchy's position, which parents are kept by.
+            var hierarchy = filter.HierarchyCode != null ? dimension.Hierarchys.GetHierarchyCode(filter.HierarchyCode.Value) : dimension.Hierarchys.GetMemberHierarchy(member);
+            int hierarchyIndex = dimension.Hierarchys.IndexOf(hierarchy);
             // When no level is given, the member's own level in that hierarchy is used, which
             // climbs the whole path to the root.
             parentLevel = parentLevel ?? member.GetLevel(hierarchyIndex);
