@@ -42,20 +42,17 @@ namespace MelveRo.Model.DTO.WorksheetDTO
                 // Each part is converted with Convert.ChangeType and a part that does not parse as
                 // T throws here, in the constructor.
                 foreach (var part in parts) _buffer.Add((T)Convert.ChangeType(part, type));
+                // The stored text is kept, so later appends extend it instead of replacing it.
+                _builder.Append(str);
             }
         }
 
         public string Key => _key;
 
-        /// <summary>
-        /// The builder starts empty even when values were loaded, so the first Append overwrites
-        /// the stored list with those loaded values dropped, though GetValues still returns them.
-        /// </summary>
         public void Append(T value)
         {
             _buffer.Add(value);
-            // The comma count follows the buffer, so after loading two values the first append
-            // writes ",x", with a leading comma.
+            // A comma goes before every value but the first.
             if (_buffer.Count > 1) _builder.Append(',');
 
             _builder.Append(EnsureStringValue(value));
