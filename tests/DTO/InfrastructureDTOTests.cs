@@ -34,5 +34,7 @@ public class InfrastructureDTOTests
         Assert.Equal(ReportServerDataSourceType.Unknown, Read("9"));
         Assert.Equal("MSSQL", new ReportServerDataSourceDTO { DataSourceType = ReportServerDataSourceType.SQL }.DataSourceTypeName);
         Assert.Contains("\"DataSourceType\":\"SQL\"", JsonConvert.SerializeObject(new ReportServerDataSourceDTO { DataSourceType = ReportServerDataSourceType.SQL }));
+        var request = JsonConvert.SerializeObject(new ReportServerDataSourceCreateDTQ { Name = "Sales", Path = "/ds", DataSourceType = ReportServerDataSourceType.SQL }.ToSSRSRequestDTO("Server=db"));
+        Assert.Equal("{\"Name\":\"Sales\",\"Path\":\"/ds\",\"DataSourceType\":\"SQL\",\"ConnectionString\":\"Server=db\",\"IsConnectionStringOverridden\":true,\"CredentialRetrieval\":\"integrated\",\"IsEnabled\":true}", request);
     }
 }
