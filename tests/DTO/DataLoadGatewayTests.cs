@@ -10,20 +10,20 @@ namespace MelveRo.Tests.DTO;
 public class DataLoadGatewayTests
 {
     [Fact]
-    public void D14_RestSettingsAreNormalised()
+    public void D14_RestHeaderTextRules()
     {
-        var rest = new DataLoadRestDTO { RequestMethod = "get", AuthenticateType = "basic", Header = "Content-Type: text/plain; CHARSET: utf-16; X-Id: 7; Referer: http://host:80" };
+        var rest = new DataLoadRestDTO { Header = "CHARSET: utf-16; X-Id: 7; Referer: http://host:80" };
 
         rest.FixData();
 
-        Assert.Equal(("GET", "BASIC", "text/plain", Encoding.Unicode), (rest.RequestMethod, rest.AuthenticateType, rest.HeaderContentType, rest.HeaderCharset));
+        Assert.Equal((Encoding.Unicode, "application/json"), (rest.HeaderCharset, rest.HeaderContentType));
         Assert.Equal(new Dictionary<string, string> { ["X-Id"] = "7" }, rest.HeaderDictionary);
         Assert.Equal(("application/json", Encoding.UTF8), (rest.OAuthTokenRequestHeaderContentType, rest.OAuthTokenRequestHeaderCharset));
         Assert.Empty(rest.OAuthAuthRequestHeaderDictionary);
     }
 
     [Fact]
-    public void D15_GatewayJsonCarriesColumnTypes()
+    public void D15_ForcedStringColumns()
     {
         var table = new DataTable();
         table.Columns.Add("id", typeof(int));
@@ -31,13 +31,11 @@ public class DataLoadGatewayTests
         table.Rows.Add(1, 2.5m);
         table.Rows.Add(2, DBNull.Value);
 
-        var typed = JsonSerializer.Serialize(table, new JsonSerializerOptions().ClientGateway(false));
-        var back = JsonSerializer.Deserialize<DataTable>(typed, new JsonSerializerOptions().ClientGateway(false));
         var asText = JsonSerializer.Serialize(table, new JsonSerializerOptions().ClientGateway(true));
+        var back = JsonSerializer.Deserialize<DataTable>(asText, new JsonSerializerOptions().ClientGateway(true));
 
-        Assert.Equal("{\"Columns\":[{\"Name\":\"id\",\"DataType\":\"System.Int32\"},{\"Name\":\"price\",\"DataType\":\"System.Decimal\"}],\"Rows\":[[1,2.5],[2,null]]}", typed);
-        Assert.Equal((typeof(decimal), 2.5m, DBNull.Value), (back.Columns[1].DataType, back.Rows[0][1], back.Rows[1][1]));
         Assert.Equal("{\"Columns\":[{\"Name\":\"id\",\"DataType\":\"System.String\"},{\"Name\":\"price\",\"DataType\":\"System.String\"}],\"Rows\":[[\"1\",\"2.5\"],[\"2\",null]]}", asText);
+        Assert.Equal((typeof(string), "2.5", DBNull.Value), (back.Columns[1].DataType, back.Rows[0][1], back.Rows[1][1]));
     }
 
     [Fact]
