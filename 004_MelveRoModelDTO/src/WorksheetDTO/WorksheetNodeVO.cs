@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 
 namespace MelveRo.Model.DTO.WorksheetDTO
@@ -18,15 +19,7 @@ namespace MelveRo.Model.DTO.WorksheetDTO
         /// </summary>
         public WorksheetNodeVO GetNodeByValue(string value)
         {
-            foreach (WorksheetNodeVO node in Nodes)
-            {
-                WorksheetNodeVO found = node.Value == value ? node : node.GetNodeByValue(value);
-                if (found != null)
-                {
-                    return found;
-                }
-            }
-            return null;
+            return Find(node => node.Value == value);
         }
 
         /// <summary>
@@ -34,9 +27,14 @@ namespace MelveRo.Model.DTO.WorksheetDTO
         /// </summary>
         public WorksheetNodeVO GetNodeByLabel(string label)
         {
+            return Find(node => node.Label == label);
+        }
+
+        private WorksheetNodeVO Find(Predicate<WorksheetNodeVO> match)
+        {
             foreach (WorksheetNodeVO node in Nodes)
             {
-                WorksheetNodeVO found = node.Label == label ? node : node.GetNodeByLabel(label);
+                WorksheetNodeVO found = match(node) ? node : node.Find(match);
                 if (found != null)
                 {
                     return found;
