@@ -55,6 +55,8 @@ public class DataFormFilterTests
         Assert.Equal(2, split.Count);
         Assert.Equal(("color", WebDataSelectorDimensionFieldType.Id), (split[0].DesignTypeHiddenSubType, split[1].DesignTypeHiddenType));
         Assert.Equal(Vo.FormFilterType.WebDropDownTree, split[0].DesignType);
+        Assert.Equal(("acc|color", "acc"), (split[0].PageId, split[1].PageId));
+        Assert.Equal("page", new Dto.FormFilterVO { DimensionId = "acc", PageId = "page" }.Clone().PageId);
         Assert.Equal("acc|Parameter|7", new Dto.FormFilterVO { DimensionId = "acc", ParameterCode = 7 }.PageId);
         Assert.Equal("", Dto.FormFilterVO.GetPageId(null, WebDataSelectorDimensionFieldType.Attribute, "x"));
         Assert.Equal((true, false, true), (filter.HasMember, filter.HasAttribute, filter.HasParameter));

@@ -53,7 +53,9 @@ public class DataFormTests
 
         var vo = DataFormVO.From(Form());
         var voCopy = vo.Clone(false);
-        Assert.Equal(("c1", "o1", "positive", null), (voCopy.Columns[0].Code, voCopy.Pages[0].Orders[0].Code, voCopy.Rules[0].Name, voCopy.FormatGroups));
+        Assert.Equal(("c1", "o1", "positive"), (voCopy.Columns[0].Code, voCopy.Pages[0].Orders[0].Code, voCopy.Rules[0].Name));
+        Assert.Equal(new[] { 2 }, DataFormVO.To(voCopy).FormatGroups);
+        Assert.NotSame(vo.FormatGroups, voCopy.FormatGroups);
         Assert.NotSame(vo.Columns[0].FilterColumns, voCopy.Columns[0].FilterColumns);
         Assert.Equal("9", vo.GetUniqueDataTableId());
         vo.Columns.RemoveAt(0);

@@ -50,13 +50,16 @@ public class DataLoadProcessTests
         properties.Set("Name", "sales \"2026\"");
         properties.SetList("Columns", new List<int> { 1, 2 });
         properties.SetList("Empty", new List<string>());
+        properties.SetList("Regions", new List<string> { "Norte", "Sul" });
         Assert.Equal(7, properties.Get("Missing", 7));
+        Assert.Equal("csv", properties.Get("Format", "csv"));
 
         var copy = new DataLoadProcessPropertyCollectionVO(properties.Serialize());
 
         Assert.Equal((5, "sales \"2026\"", 7), (copy.Get<int>("Rows"), copy.Get<string>("Name"), copy.Get<int>("Missing")));
         Assert.Equal(new[] { 1, 2 }, copy.GetList<int>("Columns"));
         Assert.Empty(copy.GetList<string>("Empty"));
+        Assert.Equal(new[] { "Norte", "Sul" }, copy.GetList<string>("Regions"));
         Assert.Equal("Rows[(@@)]5", new DataLoadProcessPropertyCollectionVO("Rows[(@@)]5").Serialize());
         Assert.Throws<ArgumentException>(() => copy.Load(new Dictionary<string, string> { ["Rows"] = "1" }));
     }
@@ -106,7 +109,7 @@ public class DataLoadProcessTests
         Assert.True(context == reversed);
         Assert.NotEqual(new DataLoadMissingMappingValuesDTO("product", 7), new DataLoadMissingMappingValuesDTO("product", 7L));
 
-        var values = new object[] { 7, 12.5m, new DateTime(2026, 3, 1), "North" }.Select(v => new DataLoadMissingMappingValuesDTO("c", v)).ToList();
+        var values = new object[] { 7, 12.5m, new DateTime(2026, 3, 1), "North", "São Paulo", "O'Brien \"Jr\"" }.Select(v => new DataLoadMissingMappingValuesDTO("c", v)).ToList();
         var json = JsonSerializer.Serialize(values);
         var back = JsonSerializer.Deserialize<List<DataLoadMissingMappingValuesDTO>>(json);
         Assert.Equal(values, back);

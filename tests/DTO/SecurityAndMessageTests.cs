@@ -26,6 +26,7 @@ public class SecurityAndMessageTests
         Assert.Equal("just text", MentionableMessage.DeserializeOrCreate(plain).ToString());
         Assert.Contains("\"Type\":\"text\"", plain);
         Assert.Equal("just text", MentionableMessage.DeserializeOrCreate("just text").ToString());
+        Assert.Equal(new[] { MentionableMessageNodeType.text, MentionableMessageNodeType.always_on_end }, new MentionableMessage("hi").Select(node => node.Type));
         Assert.Single(MentionableMessage.DeserializeOrCreate(null));
     }
 

@@ -162,7 +162,7 @@ namespace MelveRo.Model.DTO.DataFormDTO
             clone.EnableOData = this.EnableOData;
             clone.RowContentCode = this.RowContentCode;
 
-            // FormatGroups is not copied, so the clone keeps the constructor's null value.
+            clone.FormatGroups = this.FormatGroups?.ToList();
             if (this.Rules != null)
             {
                 foreach (var item in this.Rules)

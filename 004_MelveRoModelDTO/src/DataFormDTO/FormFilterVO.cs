@@ -324,9 +324,8 @@ namespace MelveRo.Model.DTO.DataFormDTO
                 ParameterCode = this.ParameterCode,
                 IsMembersCalculatedSpecialCreated = this.IsMembersCalculatedSpecialCreated,
             };
-            // Set after the initializer so that the resolved PageId, including a computed
-            // fallback, is stored as an explicit value on the clone.
-            clone.PageId = this.PageId;
+            // Only an explicitly set page id is copied; otherwise the clone computes its own.
+            clone.PageId = this._pageId;
             return clone;
         }
 

@@ -239,6 +239,10 @@ namespace MelveRo.Model.DTO.DataLoadDTO
         /// <returns>Devuelve valor del objeto en string</returns>
         public static string ToString<T>(T value)
         {
+            if (typeof(T) == typeof(string))
+            {
+                return (string)Convert.ChangeType(value, typeof(string));
+            }
             return JsonSerializer.Serialize<T>(value);
         }
 

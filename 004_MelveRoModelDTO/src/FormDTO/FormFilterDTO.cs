@@ -136,10 +136,8 @@ namespace MelveRo.Model.DTO.FormDTO
                     case MemberRelationship.AllMembers:
                         everthing = true;
                         return new List<string>();
-                    // Shares the deny expansion: every member of the dimension except the filter
-                    // member and its subtree.
                     case MemberRelationship.ChildrenDataMember:
-                        MemberRelationshipDenyMember(filter, dimension.Members, ids);
+                        MemberRelationshipDescendants(filter, dimension, ids, false);
                         break;
                     case MemberRelationship.DenyMember:
                     case MemberRelationship.DenyDataMember:
@@ -414,7 +412,7 @@ namespace MelveRo.Model.DTO.FormDTO
             var member = memberParent;
             while (offset < 0)
             {
-                member = member.PrevMember(dimension.Members, hierarchyIndex);
+                member = member.PrevMember(dimension.Hierarchys[hierarchyIndex].Members, hierarchyIndex);
                 if (member == null)
                 {
                     return;
@@ -423,7 +421,7 @@ namespace MelveRo.Model.DTO.FormDTO
             }
             while (offset > 0)
             {
-                member = member.NextMember(dimension.Members, hierarchyIndex);
+                member = member.NextMember(dimension.Hierarchys[hierarchyIndex].Members, hierarchyIndex);
                 if (member == null)
                 {
                     return;

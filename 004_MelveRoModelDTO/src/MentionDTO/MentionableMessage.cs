@@ -56,8 +56,7 @@ namespace MelveRo.Model.DTO.MentionDTO
         }
 
         /// <summary>
-        /// The raw text becomes one text node placed after the closing node, because AddText
-        /// appends to the end.
+        /// The raw text becomes one text node placed before the closing node.
         /// </summary>
         public MentionableMessage(string text) : this()
         {
@@ -152,11 +151,11 @@ namespace MelveRo.Model.DTO.MentionDTO
         }
 
         /// <summary>
-        /// Appends after all existing nodes, including the always_on_end node.
+        /// Adds after the existing nodes, before the closing always_on_end node.
         /// </summary>
         public void AddText(string text)
         {
-            nodes.Add(new MentionableMessageNode
+            nodes.Insert(nodes.Count - 1, new MentionableMessageNode
             {
                 Type = MentionableMessageNodeType.text,
                 Content = text,

@@ -43,7 +43,7 @@ namespace MelveRo.Model.DTO.DataLoadDTO.SerializerHelper.Converters
                         reader.Read();
 
                         // We are now positioned on the value   
-                        var underlyingValue = reader.GetString()!.Trim('"');
+                        var underlyingValue = JsonSerializer.Deserialize<JsonElement>(reader.GetString()!).ToString();
                         // The names match Type.Name as written by Write, such as "Int32" or
                         // "Decimal". Any other name keeps the value as a string.
                         switch (valueTypeName)
@@ -91,7 +91,7 @@ namespace MelveRo.Model.DTO.DataLoadDTO.SerializerHelper.Converters
             writer.WriteString("ColumnName", value.ColumnName);
             writer.WriteString("_valueTypeName", type.Name);
             // The value is first serialized to JSON text and then stored as a string. A string
-            // "abc" is stored as "\"abc\"", which is why Read trims the quotes. The decimal 12.5
+            // "abc" is stored as "\"abc\"", which Read decodes back to abc. The decimal 12.5
             // is stored as "12.5".
             writer.WriteString("Value", JsonSerializer.Serialize(value.Value));
             writer.WriteEndObject();
