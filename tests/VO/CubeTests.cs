@@ -45,9 +45,11 @@ public class CubeTests
         var cube = Cube(time, account, scenario, entity);
 
         Assert.Equal((account, time, scenario, entity), (cube.getAccountDimension(), cube.getTimeDimension(), cube.getScenarioDimension(), cube.getEntityDimension()));
+        var aggregation = Attribute(AttributeVO.getDefaultAggregationFunction());
         var accountType = Attribute(AttributeVO.getDefaultAccountType());
-        members["Sales"].getProperties().Add(new PropertyVO(accountType, cube.AggregationFunctionSum));
-        members["Rent"].getProperties().Add(new PropertyVO(accountType, cube.AggregationFunctionLastChild));
+        members["Sales"].getProperties().Add(new PropertyVO(aggregation, cube.AggregationFunctionSum));
+        members["Sales"].getProperties().Add(new PropertyVO(accountType, "Revenue"));
+        members["Rent"].getProperties().Add(new PropertyVO(aggregation, cube.AggregationFunctionLastChild));
         Assert.False(cube.AggregationFunctionIsSemiAdditive(members["Sales"]));
         Assert.True(cube.AggregationFunctionIsSemiAdditive(members["Rent"]));
         Assert.False(cube.AggregationFunctionIsSemiAdditive(members["Total"]));

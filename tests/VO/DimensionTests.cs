@@ -40,6 +40,12 @@ public class DimensionTests
         Assert.True(alternate.ContainsMember(dimension, sales));
         Assert.False(alternate.ContainsMember(dimension, members["Total"]));
         Assert.Equal(2, main.LastLevel);
+
+        var roots = new HierarchyVO();
+        foreach (var id in new[] { "1", "2", "3" })
+            roots.AddMember(new MemberVO { Id = id });
+        roots.ReplaceMember("1", "9");
+        Assert.Equal(new[] { "9", "2", "3" }, roots.GetMembersRootID());
     }
 
     [Fact]

@@ -17,6 +17,20 @@ public class FormulaTests
     }
 
     /// <summary>
+    /// Lag(lagged, -1) along time.
+    /// </summary>
+    private static FormulaSpecialItemLagVO Lag(FormulaSpecialBlockVO parent, Func<FormulaSpecialBlockVO, FormulaSpecialItemVO> lagged)
+    {
+        var lag = new FormulaSpecialItemLagVO(parent);
+        lag.Block = new FormulaSpecialBlockVO(lag);
+        lag.Block.Add(lagged(lag.Block));
+        var period = new FormulaSpecialBlockVO(lag);
+        period.Add(new FormulaSpecialItemNumberVO(period, -1));
+        lag.Period = period;
+        return lag;
+    }
+
+    /// <summary>
     /// Sales = (Revenue * 2) + Costs, on the planning cube.
     /// </summary>
     private static (CubeVO Cube, DimensionVO Account, Dictionary<string, MemberVO> Members, FormulaSpecialVO Formula) SalesFormula()
@@ -53,6 +67,10 @@ public class FormulaTests
         Assert.Equal("[Main].[&4] = ( [Main].[&2] * 2 ) + [Main].[&3]", Flat(formula.GetTextHighLevel(cube)));
         Assert.Equal("Sales = ( Revenue * 2 ) + Costs", Flat(formula.GetFriendlyFormulaText()));
         Assert.Equal("Sales = ( Revenue * 2 ) + Costs", Flat(formula.GetFriendlyFormulaText(account)));
+        var tuple = new FormulaSpecialItemMemberVO(block);
+        tuple.Add(account, null, formula.LeftMember.GetMember(0), true);
+        tuple.Add(cube.getScenarioDimension(), null, cube.getScenarioDimension().MembersAll[0], true);
+        Assert.Equal("([Main].[&4].DATAMEMBER,[Scenario].[Scenario].[&1].DATAMEMBER)", Flat(tuple.GetTextHighLevel(cube)));
         Assert.Equal(new[] { "[2,27]", "( [2,27] / 100 )", "AB3", "R[2]C[27]" },
             new[] { (FormulaSpecialItemReferenceType.Numeric, false), (FormulaSpecialItemReferenceType.Numeric, true), (FormulaSpecialItemReferenceType.ExcelA1, false), (FormulaSpecialItemReferenceType.ExcelR1C1, false) }
                 .Select(reference => Flat(new FormulaSpecialItemReferenceVO(block, 2, 27, reference.Item1, reference.Item2).GetTextHighLevel(cube))));
@@ -122,6 +140,9 @@ public class FormulaTests
         inner.Add(previous);
         Assert.True(formula.Block.HasIteration);
         Assert.False(inner.UseFullOuterJoinBlock);
+        var lagged = new FormulaSpecialBlockVO(formula.Block);
+        lagged.Add(Lag(lagged, block => Member(block, account, null, members["Revenue"])));
+        Assert.True(lagged.HasLag);
     }
 
     [Fact]
@@ -129,14 +150,20 @@ public class FormulaTests
     {
         var (cube, account, members, formula) = SalesFormula();
         var block = formula.Block;
-        var values = new FormulaSpecialBlockVO(block);
-        foreach (var (number, type) in new[] { (2m, FormulaSpecialItemOperatorType.Plus), (3m, FormulaSpecialItemOperatorType.Mult), (4m, FormulaSpecialItemOperatorType.Minus), (1m, FormulaSpecialItemOperatorType.Unknow) })
+        decimal ValueOf(params (decimal Number, FormulaSpecialItemOperatorType Type)[] items)
         {
-            values.Add(new FormulaSpecialItemNumberVO(values, number));
-            if (type != FormulaSpecialItemOperatorType.Unknow)
-                values.Add(new FormulaSpecialItemOperatorVO(values, type));
+            var values = new FormulaSpecialBlockVO(block);
+            foreach (var (number, type) in items)
+            {
+                values.Add(new FormulaSpecialItemNumberVO(values, number));
+                if (type != FormulaSpecialItemOperatorType.Unknow)
+                    values.Add(new FormulaSpecialItemOperatorVO(values, type));
+            }
+            return values.ValueBlock;
         }
-        Assert.Equal(13m, values.ValueBlock);
+        Assert.Equal(13m, ValueOf((2m, FormulaSpecialItemOperatorType.Plus), (3m, FormulaSpecialItemOperatorType.Mult), (4m, FormulaSpecialItemOperatorType.Minus), (1m, FormulaSpecialItemOperatorType.Unknow)));
+        Assert.Equal(8m, ValueOf((8m, FormulaSpecialItemOperatorType.Division), (2m, FormulaSpecialItemOperatorType.Mult), (2m, FormulaSpecialItemOperatorType.Unknow)));
+        Assert.Equal(23m, ValueOf((10m, FormulaSpecialItemOperatorType.Minus), (4m, FormulaSpecialItemOperatorType.Division), (2m, FormulaSpecialItemOperatorType.Plus), (3m, FormulaSpecialItemOperatorType.Mult), (5m, FormulaSpecialItemOperatorType.Unknow)));
 
         var iif = new FormulaSpecialItemConditionalInlineVO(block);
         iif.ConditionalStatement = new FormulaSpecialBlockVO(iif);
@@ -170,6 +197,18 @@ public class FormulaTests
         Assert.True(selfRecursive.CanTransformSelfRecursive);
         selfRecursive.TransformSelfRecursive();
         Assert.IsType<FormulaSpecialItemLagVO>(Assert.Single(selfRecursive));
+        var nested = SalesFormula().Formula.Block;
+        nested.RemoveAt(0);
+        nested.RemoveAt(0);
+        nested.Replace(nested[0], Lag(nested, outer => Lag(outer, block => Member(block, account, null, members["Rent"]))));
+        Assert.False(nested.CanTransformSelfRecursive);
+
+        var selector = new FormulaSpecialItemSelectorVO(block) { Type = FormulaSpecialItemSelectorType.Last };
+        selector.Item = new FormulaSpecialBlockVO(selector);
+        selector.Item.Add(new FormulaSpecialItemNumberVO(selector.Item, 1));
+        selector.Dimension = new FormulaSpecialItemMemberVO(selector);
+        selector.Dimension.Add(cube.getTimeDimension());
+        Assert.Equal("Selector(2,( 1 ),0,0,[Time])", Flat(selector.Clone(block).GetFormulaText(cube)));
     }
 
     [Fact]
@@ -266,6 +305,13 @@ public class FormulaTests
         Assert.Equal(1, expressions.FindIndex(3, 0));
         expressions.Remove(first);
         Assert.Equal(0, expressions.FindIndex(3, 0));
+
+        var cells = new FormulaSpecialCalculationExpressionCollectionVO();
+        var between = new FormulaSpecialCalculationExpressionVO(2, 2, calculated);
+        foreach (var expression in new[] { new FormulaSpecialCalculationExpressionVO(1, 1, calculated), between, new FormulaSpecialCalculationExpressionVO(1, 1, calculated) })
+            cells.Add(expression);
+        cells.Remove(between);
+        Assert.Equal(cells.FindIndex(1, 1, false), cells.FindIndex(1, 1));
     }
 
     [Fact]

@@ -25,6 +25,7 @@ public class ScopeAndContextTests
         Assert.Equal(new[] { "Sales", "Rent" }, Members("Total", MemberRelationship.DescendantsLeaves));
         Assert.Equal(new[] { "Total", "Revenue", "Sales", "Costs", "Rent" }, Members("Sales", MemberRelationship.AllMembers));
         Assert.Equal(new[] { "Sales" }, Names(new ScopeMemberVO(scopeAccount, members["Sales"], MemberRelationship.Member).GetMembers(null, new List<MemberVO> { members["Revenue"] })));
+        Assert.Equal(new[] { "Costs" }, Names(new ScopeMemberVO(scopeAccount, members["Total"], MemberRelationship.Children).GetMembers(null, new List<MemberVO> { new MemberVO("Revenue") { Id = "2" } })));
 
         scopeAccount.Add(members["Revenue"], MemberRelationship.DescendantsInc);
         scopeAccount.Add(new List<MemberVO> { members["Sales"], members["Costs"] }, MemberRelationship.Member);

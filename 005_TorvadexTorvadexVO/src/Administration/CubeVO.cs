@@ -559,11 +559,11 @@ namespace Torvadex.Torvadex.VO.Administration
 
         public bool AggregationFunctionIsSemiAdditive(MemberVO member)
         {
-            // Compares the member's account type value against the localized labels of this cube's
+            // Compares the member's aggregation function against the localized labels of this cube's
             // culture, so the stored value and Culture must use the same language. Any value other
             // than Sum or Weighted Average, including an unknown one, counts as semi-additive; a
             // missing value does not.
-            string accountTypeValue = member.GetPropertyValue(AttributeVO.getDefaultAccountType());
+            string accountTypeValue = member.GetPropertyValue(AttributeVO.getDefaultAggregationFunction());
             if (accountTypeValue == null)
             {
                 return false;

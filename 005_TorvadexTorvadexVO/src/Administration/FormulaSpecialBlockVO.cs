@@ -109,13 +109,10 @@ namespace Torvadex.Torvadex.VO.Administration
                 {
                     if (item.IsBlock || item.IsBlockDescendant)
                     {
-                        if (((FormulaSpecialBlockVO)item).HasLag)
+                        if (item.IsLag || ((FormulaSpecialBlockVO)item).HasLag)
                             return true;
                         continue;
                     }
-
-                    if (item.IsLag)
-                        return true;
                 }
 
                 return false;
@@ -1708,18 +1705,15 @@ namespace Torvadex.Torvadex.VO.Administration
         }
 
         /// <summary>
-        /// Picks the first operator of the highest priority present, in the order Power, Mult,
-        /// Division, Plus, Minus. Mult always goes before Division and Plus before Minus, whatever
-        /// their positions, so 8 / 2 * 2 evaluates 2 * 2 first and gives 2. If the list holds no
-        /// operator, indexMinus has no value and .Value throws.
+        /// Picks the first operator of the highest priority present: Power, then Mult or Division,
+        /// then Plus or Minus. Operators of one rank go left to right, so 8 / 2 * 2 gives 8. If the
+        /// list holds no operator, indexPlus has no value and .Value throws.
         /// </summary>
         private int GetNextOperatorIndex(List<FormulaSpecialItemVO> items)
         {
             int? indexPower = null;
             int? indexMult = null;
-            int? indexDivision = null;
             int? indexPlus = null;
-            int? indexMinus = null;
             for (int i = 0; i < items.Count; i++)
             {
                 FormulaSpecialItemVO item = items[i];
@@ -1734,7 +1728,7 @@ namespace Torvadex.Torvadex.VO.Administration
                         }
                         continue;
                     }
-                    if (itemOperator.Type == FormulaSpecialItemOperatorType.Mult)
+                    if (itemOperator.Type == FormulaSpecialItemOperatorType.Mult || itemOperator.Type == FormulaSpecialItemOperatorType.Division)
                     {
                         if (!indexMult.HasValue)
                         {
@@ -1742,25 +1736,9 @@ namespace Torvadex.Torvadex.VO.Administration
                         }
                         continue;
                     }
-                    if (itemOperator.Type == FormulaSpecialItemOperatorType.Division)
+                    if ((itemOperator.Type == FormulaSpecialItemOperatorType.Plus || itemOperator.Type == FormulaSpecialItemOperatorType.Minus) && !indexPlus.HasValue)
                     {
-                        if (!indexDivision.HasValue)
-                        {
-                            indexDivision = i;
-                        }
-                        continue;
-                    }
-                    if (itemOperator.Type == FormulaSpecialItemOperatorType.Plus)
-                    {
-                        if (!indexPlus.HasValue)
-                        {
-                            indexPlus = i;
-                        }
-                        continue;
-                    }
-                    if (itemOperator.Type == FormulaSpecialItemOperatorType.Minus && !indexMinus.HasValue)
-                    {
-                        indexMinus = i;
+                        indexPlus = i;
                     }
                 }
             }
@@ -1769,15 +1747,7 @@ namespace Torvadex.Torvadex.VO.Administration
             {
                 if (!indexMult.HasValue)
                 {
-                    if (!indexDivision.HasValue)
-                    {
-                        if (!indexPlus.HasValue)
-                        {
-                            return indexMinus.Value;
-                        }
-                        return indexPlus.Value;
-                    }
-                    return indexDivision.Value;
+                    return indexPlus.Value;
                 }
                 return indexMult.Value;
             }

@@ -98,15 +98,15 @@ namespace Torvadex.Torvadex.VO.Administration
         #region Private Methods
 
         /// <summary>
-        /// Iterates from the end and overwrites on each hit, so the lowest index wins when a
-        /// row/column pair repeats. For example, entries at 2 and 5 for (1,1) map to 2. The
-        /// uncached FindIndexInternal scans from the end and returns 5 instead.
+        /// Iterates from the start and overwrites on each hit, so the highest index wins when a
+        /// row/column pair repeats, as in the uncached FindIndexInternal. For example, entries at
+        /// 2 and 5 for (1,1) map to 5.
         /// </summary>
         private Dictionary<int, Dictionary<int, int>> CreateCacheIndex()
         {
             var group = new Dictionary<int, Dictionary<int, int>>();
 
-            for (int i = _expressions.Count - 1; i >= 0; i--)
+            for (int i = 0; i < _expressions.Count; i++)
             {
                 var expression = _expressions[i];
 
@@ -290,10 +290,6 @@ namespace Torvadex.Torvadex.VO.Administration
 
         #region Internal Methods
 
-        /// <summary>
-        /// The cached and uncached paths can disagree when a row/column pair is duplicated. See
-        /// CreateCacheIndex.
-        /// </summary>
         public int? FindIndex(int row, int column, bool useCache = true)
         {
             if (useCache)

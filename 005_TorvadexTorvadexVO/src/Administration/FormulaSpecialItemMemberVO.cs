@@ -723,7 +723,7 @@ namespace Torvadex.Torvadex.VO.Administration
                     if (!dimension.isAccount()) sb.AppendFormat("[{0}].", dimension.getName());
                     if (IsMemberDataMember(i))
                     {
-                        sb.Append(member.GenerateUniqueIdDataMemberShorter(dimension, dimension.Hierarchys.Default, true));
+                        sb.Append(member.GenerateUniqueIdDataMemberShorter(dimension, dimension.Hierarchys.Default, false));
                     }
                     else
                     {

@@ -71,6 +71,9 @@ namespace Torvadex.Torvadex.VO.Administration
 
             clone.ItemLag = this.ItemLag;
 
+            if (this.Dimension != null)
+                clone.Dimension = (FormulaSpecialItemMemberVO)this.Dimension.Clone(parent);
+
             return clone;
         }
 

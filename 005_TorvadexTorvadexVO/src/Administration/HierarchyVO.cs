@@ -355,15 +355,14 @@ namespace Torvadex.Torvadex.VO.Administration
 		/// <param name="memberIDNew">New member id.</param>
 		public void ReplaceMember(string memberID, string memberIDNew)
 		{
-			// An unknown id is ignored. A known one is removed and the new id is appended at the
-			// end, so its position no longer matches Members and Members itself is not changed.
+			// An unknown id is ignored. A known one is replaced in place by the new id; Members
+			// itself is not changed.
 			if (this._parentChildMembers.Contains(memberID) == false)
 			{
 				return;
 			}
 
-			this._parentChildMembers.Remove(memberID);
-			this._parentChildMembers.Add(memberIDNew);
+			this._parentChildMembers[this._parentChildMembers.IndexOf(memberID)] = memberIDNew;
 		}
 
 		/// <summary>

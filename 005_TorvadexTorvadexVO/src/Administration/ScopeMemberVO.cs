@@ -191,11 +191,11 @@ namespace Torvadex.Torvadex.VO.Administration {
           break;
       }
 
-      // Removes by reference, not by Id, so a matching Id held in another object is left in the
-      // result.
+      // Removes the member found by Id, whichever object holds it.
       foreach (MemberVO excludeMember in excludeDenyMember) {
-        if (buffer.Find(r => r.Id == excludeMember.Id) != null) {
-          buffer.Remove(excludeMember);
+        MemberVO found = buffer.Find(r => r.Id == excludeMember.Id);
+        if (found != null) {
+          buffer.Remove(found);
         }
       }
       return buffer;
