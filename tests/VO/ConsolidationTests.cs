@@ -38,6 +38,9 @@ public class ConsolidationTests
         Assert.Same(journal.Items, line.Parent);
         Assert.Same(clone.Items, copy.Parent);
         Assert.True(line.IsEqual(copy));
+        copy.Context["ent"] = 7;
+        Assert.Equal((false, false), (line.IsEqual(copy), copy.IsEqual(line)));
+        copy.Context.Remove("ent");
         copy.Context["acc"] = 6;
         Assert.False(line.IsEqual(copy));
         Assert.Equal(new[] { "ent" }, clone.Pages);

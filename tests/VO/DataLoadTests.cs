@@ -26,6 +26,9 @@ public class DataLoadTests
         Assert.Equal(new[] { "region_color|color", "region_shape|shape" }, perLevel[1]);
         Assert.Single(columns.Filter(DataLoadColumnType.Description));
         Assert.Equal("region_shape", columns.FindByAttributeId("shape").ColumnName);
+        var row = new DataLoadDimensionVO().NewRow(columns);
+        row["region_shape"] = "round";
+        Assert.Equal("round", row["region_shape"]);
     }
 
     [Fact]
@@ -72,6 +75,10 @@ public class DataLoadTests
         Assert.Same(source.Links[0], table.GetDataLink(30));
         Assert.Same(self, table.GetDataLink(10));
         Assert.Null(source.GetDataLink(99));
+        Assert.Null(table.GetDataLink(99));
+        var tables = new DataTableCollectionVO();
+        var sales = tables.Add("SALES");
+        Assert.Equal((sales, sales, 1), (tables.Add("SALES"), tables["SALES"], tables.Count));
         Assert.Equal(new[] { self }, table.GetLinksHierarchy());
         Assert.Equal(new[] { parentColumn }, table.GetColumnsHierarchy());
 

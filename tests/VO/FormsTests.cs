@@ -62,6 +62,10 @@ public class FormsTests
         Assert.True(drill.IsLastViewRepeated());
         drill.AddView("Some text");
         Assert.Equal((1, string.Empty), (drill.CountView, drill.ViewDimensionId));
+        drill.AddView("X", "x", true);
+        drill.RemoveView(0);
+        drill.GetViewTextData(0, out var text, out _);
+        Assert.Equal(("X", "x", true), (text, drill.GetViewTag(0), drill.CanDrillView(0)));
         Assert.Equal(new[] { FormDrillActionType.Up, FormDrillActionType.DriversValues, FormDrillActionType.None }, new[] { "U", FormDrillVO.DrillActionTypeToString(FormDrillActionType.DriversValues), "?" }.Select(FormDrillVO.DrillActionTypeFromString));
     }
 
@@ -121,6 +125,25 @@ public class FormsTests
         Assert.Equal(new decimal?[] { 5, 10, 7, 30 }, cells.Select(cell => cell.Value));
         cells.Reindex();
         Assert.Equal((1, 1), (third.RowIndex, third.ColumnIndex));
+        var ragged = FormTables.Page(cube, members).Cells;
+        foreach (var (row, column) in new[] { (0, 1), (1, 1), (2, 1), (2, 2) })
+            ragged.Add(1, row, column);
+        Assert.Equal((3, 9, 7), (ragged.CountColumns, ragged.Count, ragged.ToArray().Length));
+        ragged.RemoveRow(2);
+        Assert.Equal((2, 4, 4), (ragged.CountColumns, ragged.Count, ragged.ToArray().Length));
+
+        // P > (A > A1, B), with A expanded.
+        var top = new FormTableDimensionMemberCollectionVO();
+        var p = top.Add("P", "P", "P");
+        p.Members = new FormTableDimensionMemberCollectionVO { Parent = p };
+        var a = p.Members.Add("A", "A", "A");
+        a.Members = new FormTableDimensionMemberCollectionVO { Parent = a };
+        a.Members.Add("A1", "A1", "A1");
+        p.Members.Add("B", "B", "B");
+        p.Members.expandMember(a);
+        Assert.Equal(1, p.Members.getLevelMaxExpanded());
+        Assert.NotNull(top.getMemberById("A1"));
+        Assert.Same(top.getMember("A1"), top.getMemberById("A1"));
 
         var root = new FormTableNodeVO { Dimension = 1, DimensionName = "Account", Level = 0, LevelCaption = "Total", Expanded = true, ColSpan = 1 };
         var child = root.add();
@@ -231,6 +254,8 @@ public class FormsTests
         Assert.False(form.HasChangedStructure(clone));
         clone.ShowRolloutMonth = false;
         Assert.True(form.HasChangedStructure(clone));
+        form.ShowFormTableCellsCalculatedByDataLinks = false;
+        Assert.False(form.ShowFormTableCellsCalculatedByDataLinks);
         Assert.Equal(new[] { FormFilterType.WebDropDownTree, FormFilterType.WebDataSelector }, filter.CreateFiltersFromDesigners().Select(item => item.DesignType));
         Assert.Equal("Account (color) ", filter.GetPageName(cube, form));
         filter.ParameterCode = form.Parameters.Create("Region").Code;
@@ -277,7 +302,9 @@ public class FormsTests
         cells.Create(data, MultiFormCellType.Row, MultiFormSourceContextVO.Create("tim", "[Time].[Time].[&1]", "2026"), 2, 1, null);
 
         Assert.Equal((2, 0, "Sales"), (second.Code, first.Code, page.Context.Name));
-        Assert.Equal(new[] { "Second", "First", "Middle" }, tabs.Select(tab => tab.Name));
+        Assert.Equal(new[] { "Second", "Middle", "First" }, tabs.Select(tab => tab.Name));
+        tabs.Create("Third", 2);
+        Assert.Equal(new[] { "Second", "Middle", "Third", "First" }, tabs.Select(tab => tab.Name));
         Assert.Equal(2, cells.GetCells(form).Count);
         Assert.Equal(2, cells.GetCellsTab(second).Count);
         Assert.True(form.HasContextInPageOrRestrictions("acc"));
@@ -288,6 +315,7 @@ public class FormsTests
         var before = new MultiFormVO();
         before.Cells.AddRange(cells);
         Assert.False(data.HasChangedStructure(multiForm, before, data));
+        Assert.False(form.IsEqualStructure(new() { [MultiFormCellType.Row] = new() { "acc" } }, new() { [MultiFormCellType.Row] = new() { "acc", "tim" } }));
         cells.Remove(page);
         Assert.Empty(form.Pages);
         Assert.True(form.HasChangedStructure(multiForm, before, form));
@@ -347,6 +375,9 @@ public class FormsTests
         var other = dataForm.Clone(true);
         other.Pages[0].FilterDimension.DimensionId = "tim";
         Assert.False(dataForm.Equal(other));
+        var sorted = dataForm.Clone(true);
+        sorted.Orders.Add(new DataFormFilterVO { Code = "o2" });
+        Assert.Equal((false, false), (sorted.Equal(dataForm), dataForm.Equal(sorted)));
     }
 
     [Fact]

@@ -66,7 +66,8 @@ public class SecurityTests
         Assert.Equal(2, loaded.Context.Count);
         Assert.Equal((10, MemberRelationship.DescendantsInc), (loaded.Context.GetItem("ent").MemberID, loaded.Context.GetItem("ent").MemberRelationShip));
         Assert.True(role.IsEqual(loaded));
-        loaded.Context.Update("acc", 4, MemberRelationship.Children);
+        Assert.True(loaded.Context.Update("acc", 7, MemberRelationship.Children));
+        Assert.Equal((7, MemberRelationship.Children), (loaded.Context.GetItem("acc").MemberID, loaded.Context.GetItem("acc").MemberRelationShip));
         Assert.False(role.IsEqual(loaded));
         Assert.True(loaded.Context.RemoveItem("acc"));
         Assert.Null(loaded.Context.GetItem("acc"));

@@ -37,6 +37,8 @@ public class WorkflowTests
         next.GenerateCode(process, 2);
         Assert.Equal(4, next.Code);
         Assert.Same(task, items.GetItem(3));
+        task.Values = new List<string> { "", "x", "y" };
+        Assert.Equal(("x", "y"), (task.GetValue(1), task.GetValue(2)));
     }
 
     [Fact]
@@ -108,11 +110,16 @@ public class WorkflowTests
         values.SetValue(2, "ignored");
         Assert.Equal(("x;y;z", "a;b", string.Empty), (values.GetValue(1), copy.GetValue(1), values.GetValue(2)));
         Assert.Equal(new[] { "a", "b" }, copy.GetValues(1));
+        values.SetValues(1, new List<string> { "", "x", "y" });
+        Assert.Equal(new[] { "", "x", "y" }, values.GetValues(1));
 
         var (cube, account, _, _) = Planning();
         var parameter = new WorkflowProcessParameterVO();
         parameter.SetTypeMember(cube, account);
         Assert.Equal(("12|acc", 12, "acc", true), (parameter.SubType, parameter.GetTypeCube(), parameter.GetTypeCubeDimension(), parameter.IsTypeCubeDimension(cube, account)));
+        var application1 = Cube();
+        application1.getXML().setCodeApplication(1);
+        Assert.Equal((true, false), (parameter.IsTypeCube(cube), parameter.IsTypeCube(application1)));
         Assert.Equal(("amount_ext", "amount", ""), (WorkflowProcessParameterVO.GetParameterNameExtension("amount"), WorkflowProcessParameterVO.GetParameterNameFromExtension("amount_ext"), WorkflowProcessParameterVO.GetParameterNameFromExtension("amount")));
         Assert.Equal(new[] { "0", "0", "1970-01-01", "false", "" }, new[] { WorkflowProcessParameterType.Member, WorkflowProcessParameterType.Numeric, WorkflowProcessParameterType.Date, WorkflowProcessParameterType.Boolean, WorkflowProcessParameterType.Text }.Select(type => type.DefaultStringValue()));
     }

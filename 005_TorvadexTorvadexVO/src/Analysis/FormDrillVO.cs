@@ -258,8 +258,8 @@ namespace Torvadex.Torvadex.VO.Analysis
             get
             {
                 #region Validação com os textos
-                // _viewText is filled together with _view by AddView, but RemoveView removes only
-                // from _view, _viewOperator, _viewContext and _viewData, so the counts can differ.
+                // _viewText is filled together with _view by AddView and emptied with it by
+                // RemoveView and ClearView.
                 if (_viewText.Count != CountView)
                 {
                     return false;
@@ -990,6 +990,9 @@ namespace Torvadex.Torvadex.VO.Analysis
             // Throws when index is outside _view.
             _view.RemoveAt(index);
             _viewOperator.RemoveAt(index);
+            _viewText.RemoveAt(index);
+            _viewDrill.RemoveAt(index);
+            _viewTag.RemoveAt(index);
             // _viewContext may be shorter than the view, so it is trimmed only when it actually
             // holds this index.
             if (_viewContext.Count > index)

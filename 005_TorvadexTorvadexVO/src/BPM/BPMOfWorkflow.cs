@@ -572,16 +572,9 @@ namespace Torvadex.Torvadex.VO.BPM
 			}
 			set
 			{
-				StringBuilder items = new StringBuilder();
-				foreach (String item in value)
-				{
-					// The separator only goes between items: ["a","b"] gives "a;b" and an empty
-					// list gives "".
-					if (items.Length > 0)
-						items.Append(WorkflowInstanceParameterVO.DELIMITER);
-					items.Append(item);
-				}
-				this.Value = items.ToString();
+				// The separator goes between items, empty ones too: ["a","b"] gives "a;b",
+				// ["","x"] gives ";x" and an empty list gives "".
+				this.Value = String.Join(WorkflowInstanceParameterVO.DELIMITER, value);
 			}
 		}
 

@@ -80,17 +80,7 @@ namespace Torvadex.Torvadex.VO.BPM
 			// shift every later position.
 			set
 			{
-				StringBuilder data = new StringBuilder();
-
-				foreach (string v in value)
-				{
-					if (data.Length > 0)
-						data.Append(DELIMITER_TASK_VALUE);
-
-					data.Append(v);
-				}
-
-				this.Value = data.ToString();
+				this.Value = string.Join(DELIMITER_TASK_VALUE, value);
 			}
 		}
 

@@ -70,9 +70,9 @@ namespace Torvadex.Torvadex.VO.BPM
 		/// </summary>
 		public bool IsTypeCube(CubeVO cube)
 		{
-			// This is a prefix test on the text, so application code 1 also matches a SubType of
-			// "12|Account".
-			return Type == WorkflowProcessParameterType.Member && SubType.StartsWith(cube.ApplicationCode.ToString());
+			// The application code is matched up to the '|', so application 1 does not match a
+			// SubType of "12|Account".
+			return Type == WorkflowProcessParameterType.Member && SubType.StartsWith(cube.ApplicationCode + "|");
 		}
 
 		/// <summary>

@@ -151,8 +151,7 @@ namespace Torvadex.Torvadex.VO.Consolidation
 
 		/// <summary>
 		/// Code and Parent are not compared, so two lines with different codes can be equal.
-		/// Context is checked only one way: if the argument has extra keys, the result is still
-		/// true.
+		/// Contexts must hold the same keys with the same values.
 		/// </summary>
 		public bool IsEqual(JournalItemVO journalItem)
 		{
@@ -161,6 +160,7 @@ namespace Torvadex.Torvadex.VO.Consolidation
 			if (journalItem.Description != this.Description) return false;
 			if (journalItem.Debit != this.Debit) return false;
 			if (journalItem.Credit != this.Credit) return false;
+			if (journalItem.Context.Count != this.Context.Count) return false;
 
 			foreach (KeyValuePair<string, int> p in this.Context)
 			{

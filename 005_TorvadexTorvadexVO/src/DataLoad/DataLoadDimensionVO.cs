@@ -99,9 +99,8 @@ namespace Torvadex.Torvadex.VO.DataLoad
         public DataLoadRowVO NewRow(DataLoadDimensionColumnCollectionVO dataColumns)
         {
             
-            // The row size comes from this load's columns, not from the collection passed in, so
-            // the two counts can differ.
-            DataLoadRowVO row = new DataLoadRowVO(this._dataColumns.Count);
+            // The row is sized to the collection passed in, which it reads its columns from.
+            DataLoadRowVO row = new DataLoadRowVO(dataColumns.Count);
             row.DataColumns = dataColumns;
             return row;
             

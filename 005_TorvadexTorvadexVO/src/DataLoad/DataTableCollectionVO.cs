@@ -76,9 +76,8 @@ namespace Torvadex.Torvadex.VO.DataLoad
         }
 
         /// <summary>
-        /// Returns the existing table if the name is already there. A new table is added without
-        /// the name being set on it, so calling again with the same name does not find it and adds
-        /// another table.
+        /// Returns the existing table if the name is already there; otherwise adds a new table with
+        /// that name.
         /// </summary>
         public DataTableVO Add(string name)
         {
@@ -88,6 +87,7 @@ namespace Torvadex.Torvadex.VO.DataLoad
                 return dataTable;
             }
             dataTable = new DataTableVO();
+            dataTable.Name = name;
             _dataTables.Add(dataTable);
             return dataTable;
         }

@@ -251,8 +251,8 @@ namespace Torvadex.Torvadex.VO.DataLoad
 
 
         /// <summary>
-        /// Depth-first search through this table's links and then into each link's source table.
-        /// The first match wins. A cycle with no match would recurse without end.
+        /// Depth-first search through this table's links and then into each link's source table,
+        /// except a link back to this table itself. The first match wins.
         /// </summary>
         public DataTableLinkVO GetDataLink(int linkCode)
         {
@@ -264,7 +264,7 @@ namespace Torvadex.Torvadex.VO.DataLoad
                 }
                 else
                 {
-                    if (link.SourceDataTable != null)
+                    if (link.SourceDataTable != null && link.SourceDataTable != this)
                     {
                         var sourceLink = link.SourceDataTable.GetDataLink(linkCode);
                         if (sourceLink != null)

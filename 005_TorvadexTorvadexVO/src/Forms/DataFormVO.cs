@@ -274,11 +274,10 @@ namespace Torvadex.Torvadex.VO.Forms
             // first list's positions and does not compare lengths itself.
             if (obj.Columns.Count != this.Columns.Count) { return false; }
             if (obj.Pages.Count != this.Pages.Count) { return false; }
+            if (obj.Orders?.Count != this.Orders?.Count) { return false; }
 
             if (!Equal(obj.Columns, this.Columns)){ return false; }
             if (!Equal(obj.Pages, this.Pages)) { return false; }
-            // Orders are compared without a prior count check, so a longer first list indexes past
-            // the end of the second.
             if (!Equal(obj.Orders, this.Orders)) { return false; }
 
             return true;

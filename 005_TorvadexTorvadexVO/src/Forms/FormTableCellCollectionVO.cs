@@ -338,9 +338,7 @@ namespace Torvadex.Torvadex.VO.Forms
                 return false;
 
             cells.RemoveAt(row);
-            // Only the table hash cache is cleared here; the cached width and flat array stay as
-            // they were.
-            formTable.ClearCacheHash();
+            ClearCache();
             if (!reindex)
                 return true;
 

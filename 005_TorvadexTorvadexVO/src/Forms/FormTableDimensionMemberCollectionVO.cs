@@ -407,8 +407,8 @@ namespace Torvadex.Torvadex.VO.Forms
         }
 
         /// <summary>
-        /// This returns as soon as it meets the first child that is not expanded, so children after
-        /// that child are never considered.
+        /// A child that is not expanded counts as its parent's level; the deepest level of all
+        /// children is returned.
         /// </summary>
         public int getLevelMaxExpanded()
         {
@@ -428,9 +428,7 @@ namespace Torvadex.Torvadex.VO.Forms
                 }
                 else
                 {
-                    if (Parent == null)
-                        return 0;
-                    return Parent.Level;
+                    level = Parent == null ? 0 : Parent.Level;
                 }
                 if (maxLevel < level)
                     maxLevel = level;
@@ -440,8 +438,7 @@ namespace Torvadex.Torvadex.VO.Forms
 
         public FormTableDimensionMemberVO getMemberById(string id)
         {
-            // ContainsCacheMemberID only checks that the cache exists, so any live cache answers
-            // directly, and an id not in it yields null without walking the tree.
+            // An id in the cache is answered from it; any other is looked up in the tree.
             if (this.ContainsCacheMemberID(id))
             {
                 return this.GetCacheMemberID(id);
@@ -726,7 +723,7 @@ namespace Torvadex.Torvadex.VO.Forms
 
         private Boolean ContainsCacheMemberID(string id)
         {
-            return EnableCacheMemberID();
+            return EnableCacheMemberID() && this._cacheMemberID.ContainsKey(id);
         }
 
         private FormTableDimensionMemberVO GetCacheMemberID(string id)

@@ -23,8 +23,7 @@ namespace Torvadex.Torvadex.VO.Forms
 		[DataMember] private bool showDataMembers;
 		[DataMember] private bool canSaveInEntitysNotResponsible;
 		/// <summary>
-		/// Full is the starting value for both field and constructor. The
-		/// ShowFormTableCellsCalculatedByDataLinks getter reads this field.
+		/// Full is the starting value for both field and constructor.
 		/// </summary>
 		[DataMember] FormTableCellCalculatedByFormulasType formTableCellCalculatedByFormulas = FormTableCellCalculatedByFormulasType.Full;
 		[DataMember] private bool nonEmptyRowsAndColumns;
@@ -765,11 +764,7 @@ namespace Torvadex.Torvadex.VO.Forms
 			}
 			get
 			{
-				// This property is true whenever FormTableCellCalculatedByFormulas is anything
-				// other than the enum's zero value. The stored
-				// _showFormTableCellsCalculatedByDataLinks field is written by the setter but
-				// never read here.
-				return this.FormTableCellCalculatedByFormulas != 0;
+				return this._showFormTableCellsCalculatedByDataLinks;
 			}
 		}
 

@@ -160,9 +160,8 @@ namespace Torvadex.Torvadex.VO.Forms
     }
 
     /// <summary>
-    /// Order-insensitive. Type keys must match, and each current context must appear in the earlier
-    /// list for the same type. List lengths are not compared, so an earlier list with extra codes
-    /// still counts as equal.
+    /// Order-insensitive. Type keys must match, and each type's lists must have the same length
+    /// with every current context in the earlier list.
     /// </summary>
     public bool IsEqualStructure(Dictionary<MultiFormCellType, List<string>> structure, Dictionary<MultiFormCellType, List<string>> structureBefore)
     {
@@ -179,6 +178,11 @@ namespace Torvadex.Torvadex.VO.Forms
         }
 
         List<string> _contexts = structureBefore[structureContexts.Key];
+
+        if (structureContexts.Value.Count != _contexts.Count)
+        {
+          return false;
+        }
 
         foreach (var context in structureContexts.Value)
         {

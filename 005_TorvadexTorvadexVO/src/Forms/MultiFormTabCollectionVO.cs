@@ -57,15 +57,15 @@ namespace Torvadex.Torvadex.VO.Forms
     }
 
     /// <summary>
-    /// Only an index below Count - 1 is inserted. Null or any larger value appends. With 3 tabs,
-    /// index 1 inserts, while index 2 appends.
+    /// Only an index below Count is inserted. Null or any larger value appends. With 3 tabs,
+    /// index 2 inserts, while index 3 appends.
     /// </summary>
     public MultiFormTabVO Create(string name, int? index = null)
     {
       MultiFormTabVO tab = new MultiFormTabVO();
       tab.Name = name;
 
-      Add(tab, index < Count - 1 ? index : null);
+      Add(tab, index < Count ? index : null);
 
       return tab;
     }

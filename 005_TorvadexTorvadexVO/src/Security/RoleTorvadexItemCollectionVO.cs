@@ -160,8 +160,8 @@ namespace Torvadex.Torvadex.VO.Security
 		{
 			foreach (RoleTorvadexItemVO item in this._innerList)
 			{
-				// Matches both dimension and member, so only the relationship effectively changes.
-				if (item.DimensionID == dimensionID && item.MemberID == memberID)
+				// Items are keyed by dimension; member and relationship are both replaced.
+				if (item.DimensionID == dimensionID)
 				{
 					item.MemberID = memberID;
 					item.MemberRelationShip = relationship;
