@@ -11,16 +11,7 @@ public class FormatManagerTests
     [Fact]
     public void D2_FormatForAMemberByUniqueIdIdAndContext()
     {
-        var (cube, account, _, members) = Planning();
-        var color = Attribute("color");
-        account.getAttributes().Add(color);
-        members["Sales"].getProperties().Add(new PropertyVO(color, "red"));
-        members["Rent"].getProperties().Add(new PropertyVO(color, "red"));
-        var format = new MultiFormSourceFormatVO();
-        var items = format.Contexts.Create("acc").Items;
-        items.Create(MultiFormSourceFormatContextItemType.Value, MultiFormSourceFormatContextItemSubType.Bold, MultiFormSourceFormatContextItemObjectType.MemberID, "4", null, MultiFormSourceFormatContextItemObjectType.Text, "true");
-        var byColor = items.Create(MultiFormSourceFormatContextItemType.Value, MultiFormSourceFormatContextItemSubType.BackgroundColor, MultiFormSourceFormatContextItemObjectType.Attribute, "color", "red", MultiFormSourceFormatContextItemObjectType.Attribute, "color");
-        format.Contexts.Create(string.Empty).Items.Create(MultiFormSourceFormatContextItemType.Value, MultiFormSourceFormatContextItemSubType.FontSize, MultiFormSourceFormatContextItemObjectType.Any, null, null, MultiFormSourceFormatContextItemObjectType.Text, "12");
+        var (cube, account, members, format, byColor) = Formats();
         var manager = new FormatManagerDTO(cube, format);
         var sales = new FormTableDimensionMemberDTO { Id = members["Sales"].GenerateUniqueId(account), CubeId = "4" };
         var salesById = new FormTableDimensionMemberDTO { Id = "[Other].[Other].&[4]", CubeId = "4" };
@@ -36,6 +27,6 @@ public class FormatManagerTests
         Assert.False(manager.HasFormat(FormTableDimensionMemberVO.Create(account, members["Revenue"]), MultiFormSourceFormatContextItemType.Value, MultiFormSourceFormatContextItemSubType.Bold));
         Assert.True(manager.ContainsFormat("acc", MultiFormSourceFormatContextItemType.Value, MultiFormSourceFormatContextItemSubType.Italic, MultiFormSourceFormatContextItemSubType.Bold));
         Assert.False(manager.ContainsFormat("tim", MultiFormSourceFormatContextItemType.Value));
-        Assert.Equal(new[] { "red" }, manager.CreateKeys(cube, format.Contexts.GetContext("acc"), byColor));
+        Assert.Equal(new[] { "blue", "red" }, manager.CreateKeys(cube, format.Contexts.GetContext("acc"), byColor));
     }
 }

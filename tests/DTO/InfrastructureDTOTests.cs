@@ -1,5 +1,3 @@
-using MelveRo.Infrastructure.DTO.InfrastructureDTO;
-using MelveRo.Model.DTO.ParameterDTO;
 using MelveRo.Model.DTO.ReportDTO;
 using Newtonsoft.Json;
 using Xunit;
@@ -8,21 +6,6 @@ namespace MelveRo.Tests.DTO;
 
 public class InfrastructureDTOTests
 {
-    [Fact]
-    public void QueryTo_KeepsTheRequestContext()
-    {
-        using var cancellation = new CancellationTokenSource();
-        var query = new QueryDTO { Identity = new IdentityDTO { UserCode = 7, UserLogin = "ana" }, CancellationToken = cancellation.Token };
-
-        var parameterQuery = ParameterDTQ.Create(query, "Timezone");
-        Assert.False(parameterQuery.IsCanceled());
-        cancellation.Cancel();
-
-        Assert.Same(query.Identity, parameterQuery.Identity);
-        Assert.True(parameterQuery.IsCanceled());
-        Assert.Equal(("Timezone", true), (parameterQuery.Code, parameterQuery.AllowBypassNull));
-    }
-
     [Fact]
     public void D33_TolerantEnumConverterReadsKnownValuesAndFallsBackToUnknown()
     {

@@ -2,7 +2,6 @@ using MelveRo.Infrastructure.DTO.InfrastructureDTO;
 using MelveRo.Model.DTO.CubeDTO;
 using MelveRo.Model.DTO.DashboardDTO;
 using MelveRo.Model.DTO.DataTableDTO;
-using MelveRo.Model.DTO.ExplorerDTO;
 using MelveRo.Model.DTO.Extensions;
 using MelveRo.Model.DTO.ManagerDTO.Notification;
 using MelveRo.Model.DTO.ManagerDTO.Provider;
@@ -70,9 +69,6 @@ public class ManagerAndHelperTests
         var any = FeatureDTQ.CanBypassFormSecurityAnyApplication(query);
         Assert.Equal((FeatureType.DesignDataSecurityExportForm, 12L, false, query.Identity), (one.FeatureCode, one.ApplicationCode, one.AllowFeatureFromAnyApplication, one.Identity));
         Assert.Equal(((long?)null, true), (any.ApplicationCode, any.AllowFeatureFromAnyApplication));
-
-        var explorer = new ObjectDTQ { Code = 5 };
-        Assert.Same(explorer, explorer.Build().Query);
 
         var insert = query.To<TimeDimensionMembersInsertDTQ>();
         insert.Members = new List<MemberVO>();

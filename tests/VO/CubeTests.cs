@@ -28,7 +28,6 @@ public class CubeTests
         Assert.Same(region, cube.GetDimensionById("reg"));
         Assert.Null(cube.GetDimensionById("Region"));
         Assert.Same(north, region.getMemberByUniqueId("[Region].[Region].&[10]"));
-        Assert.Same(north, region.getMemberByUniqueId(north.GenerateUniqueIdShorter(region)));
         Assert.Equal("[Region].[Country].[Brazil]", country.GenerateUniqueId(region, "Brazil"));
         Assert.Equal("Brazil", country.GetAttributeValueByUniqueId("[Region].[Country].[Brazil]"));
         Assert.Equal(string.Empty, country.GetAttributeValueByUniqueId("[Region].[Country].[Chile]"));

@@ -1,5 +1,6 @@
 using Torvadex.Torvadex.VO;
 using Torvadex.Torvadex.VO.Administration;
+using Torvadex.Torvadex.VO.Forms;
 
 namespace MelveRo.Tests.VO;
 
@@ -65,6 +66,25 @@ internal static class Cubes
             members[member] = only;
         }
         return (Cube(dimensions.ToArray()), account, main, members);
+    }
+
+    /// <summary>
+    /// Formats on the planning cube: members with ID 4 bold, members whose color is red (Sales, Rent;
+    /// Costs is blue) with that background, and every member in font size 12.
+    /// </summary>
+    public static (CubeVO Cube, DimensionVO Account, Dictionary<string, MemberVO> Members, MultiFormSourceFormatVO Format, MultiFormSourceFormatContextItemVO ByColor) Formats()
+    {
+        var (cube, account, _, members) = Planning();
+        var color = Attribute("color");
+        account.getAttributes().Add(color);
+        foreach (var (name, value) in new[] { ("Sales", "red"), ("Rent", "red"), ("Costs", "blue") })
+            members[name].getProperties().Add(new PropertyVO(color, value));
+        var format = new MultiFormSourceFormatVO();
+        var items = format.Contexts.Create("acc").Items;
+        items.Create(MultiFormSourceFormatContextItemType.Value, MultiFormSourceFormatContextItemSubType.Bold, MultiFormSourceFormatContextItemObjectType.MemberID, "4", null, MultiFormSourceFormatContextItemObjectType.Text, "true");
+        var byColor = items.Create(MultiFormSourceFormatContextItemType.Value, MultiFormSourceFormatContextItemSubType.BackgroundColor, MultiFormSourceFormatContextItemObjectType.Attribute, "color", "red", MultiFormSourceFormatContextItemObjectType.Attribute, "color");
+        format.Contexts.Create(string.Empty).Items.Create(MultiFormSourceFormatContextItemType.Value, MultiFormSourceFormatContextItemSubType.FontSize, MultiFormSourceFormatContextItemObjectType.Any, null, null, MultiFormSourceFormatContextItemObjectType.Text, "12");
+        return (cube, account, members, format, byColor);
     }
 
     public static DimensionVO Dimension(string id, string name, string type)

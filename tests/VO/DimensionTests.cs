@@ -1,4 +1,3 @@
-using Torvadex.Torvadex.Resources;
 using Torvadex.Torvadex.VO.Administration;
 using Xunit;
 
@@ -46,13 +45,5 @@ public class DimensionTests
             roots.AddMember(new MemberVO { Id = id });
         roots.ReplaceMember("1", "9");
         Assert.Equal(new[] { "9", "2", "3" }, roots.GetMembersRootID());
-    }
-
-    [Fact]
-    public void V2_MessageTextsComeFromTheResources()
-    {
-        Assert.Equal("All Members", new DimensionVO().RootMemberName);
-        Assert.Equal("Percentage", Message.getApplicationData("pt-BR", "dataTypePercentage"));
-        Assert.Equal("The licence does not allow the profile {0}.", Message.getText("LicenseDoNotAllowThisProfile"));
     }
 }

@@ -198,17 +198,7 @@ public class FormsTests
     [Fact]
     public void V26_FormatsByMemberAndContext()
     {
-        var (cube, account, _, members) = Planning();
-        var color = Attribute("color");
-        account.getAttributes().Add(color);
-        members["Sales"].getProperties().Add(new PropertyVO(color, "red"));
-        members["Rent"].getProperties().Add(new PropertyVO(color, "red"));
-        members["Costs"].getProperties().Add(new PropertyVO(color, "blue"));
-        var format = new MultiFormSourceFormatVO();
-        var items = format.Contexts.Create("acc").Items;
-        items.Create(MultiFormSourceFormatContextItemType.Value, MultiFormSourceFormatContextItemSubType.Bold, MultiFormSourceFormatContextItemObjectType.MemberID, "4", null, MultiFormSourceFormatContextItemObjectType.Text, "true");
-        var byColor = items.Create(MultiFormSourceFormatContextItemType.Value, MultiFormSourceFormatContextItemSubType.BackgroundColor, MultiFormSourceFormatContextItemObjectType.Attribute, "color", "red", MultiFormSourceFormatContextItemObjectType.Attribute, "color");
-        format.Contexts.Create(string.Empty).Items.Create(MultiFormSourceFormatContextItemType.Value, MultiFormSourceFormatContextItemSubType.Font, MultiFormSourceFormatContextItemObjectType.Any, null, null, MultiFormSourceFormatContextItemObjectType.Text, "Arial");
+        var (cube, account, members, format, byColor) = Formats();
         var manager = new MultiFormSourceFormatManagerVO(cube, format);
         var sales = FormTableDimensionMemberVO.Create(account, members["Sales"]);
         var revenue = FormTableDimensionMemberVO.Create(account, members["Revenue"]);
@@ -218,7 +208,7 @@ public class FormsTests
         Assert.False(manager.HasFormat(revenue, MultiFormSourceFormatContextItemType.Value, MultiFormSourceFormatContextItemSubType.Bold));
         Assert.Equal("red", manager.GetFormatUniqueID(members["Rent"].GenerateUniqueId(account), MultiFormSourceFormatContextItemType.Value, MultiFormSourceFormatContextItemSubType.BackgroundColor));
         Assert.Null(manager.GetFormatUniqueID(members["Costs"].GenerateUniqueId(account), MultiFormSourceFormatContextItemType.Value, MultiFormSourceFormatContextItemSubType.BackgroundColor));
-        Assert.Equal("Arial", manager.GetFormat("acc", MultiFormSourceFormatContextItemType.Value, MultiFormSourceFormatContextItemSubType.Font));
+        Assert.Equal("12", manager.GetFormat("acc", MultiFormSourceFormatContextItemType.Value, MultiFormSourceFormatContextItemSubType.FontSize));
         Assert.True(manager.ContainsFormat("acc", MultiFormSourceFormatContextItemType.Value, MultiFormSourceFormatContextItemSubType.Bold));
         Assert.False(manager.ContainsFormat("acc", MultiFormSourceFormatContextItemType.Header));
         Assert.Equal(new[] { "blue", "red" }, manager.CreateKeys(cube, format.Contexts.GetContext("acc"), byColor));

@@ -1,4 +1,5 @@
 using System.Diagnostics.CodeAnalysis;
+using MelveRo.Model.DTO.UserDTO;
 
 namespace MelveRo.Model.DTO.CubeDTO
 {

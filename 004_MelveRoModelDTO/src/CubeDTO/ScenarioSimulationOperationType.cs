@@ -5,8 +5,5 @@ namespace MelveRo.Model.DTO.CubeDTO
     /// </summary>
     public enum ScenarioSimulationOperationType
     {
-        Add = 0,
-        Multiply = 1,
-        Replace = 2
     }
 }

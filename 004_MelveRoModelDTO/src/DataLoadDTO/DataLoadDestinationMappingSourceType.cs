@@ -5,7 +5,5 @@ namespace MelveRo.Model.DTO.DataLoadDTO
     /// </summary>
     public enum DataLoadDestinationMappingSourceType
     {
-        Column = 0,
-        Constant = 1
     }
 }

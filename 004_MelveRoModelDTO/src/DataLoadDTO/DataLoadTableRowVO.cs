@@ -1,12 +1,9 @@
-using System.Collections.Generic;
-
 namespace MelveRo.Model.DTO.DataLoadDTO
 {
     /// <summary>
-    /// A row of a data load table: one cell per column.
+    /// A row of a data load table.
     /// </summary>
     public class DataLoadTableRowVO
     {
-        public List<DataLoadTableCellVO> Cells { get; set; } = new List<DataLoadTableCellVO>();
     }
 }

@@ -1,5 +1,3 @@
-using System.Collections.Generic;
-
 namespace MelveRo.Model.DTO.DataLoadDTO
 {
     /// <summary>
@@ -7,8 +5,5 @@ namespace MelveRo.Model.DTO.DataLoadDTO
     /// </summary>
     public class DataLoadTableVO
     {
-        public DataLoadTableColumnCollectionVO Columns { get; set; } = new DataLoadTableColumnCollectionVO();
-
-        public List<DataLoadTableRowVO> Rows { get; set; } = new List<DataLoadTableRowVO>();
     }
 }

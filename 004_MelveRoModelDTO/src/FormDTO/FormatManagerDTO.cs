@@ -259,9 +259,9 @@ namespace MelveRo.Model.DTO.FormDTO
         }
 
         /// <summary>
-        /// Precedence: a key item matches every member without comparing anything. After it come
-        /// unique ID, then member ID, then the first property whose value equals ReferenceValue
-        /// (ordinal string compare), then "all". The ID and property rules are skipped when the
+        /// Precedence: a Text item matches every member without comparing anything. After it come
+        /// MemberUniqueID, then MemberID, then the first Attribute whose value equals ReferenceValue
+        /// (ordinal string compare), then Any. The ID and Attribute rules are skipped when the
         /// member couldn't be resolved.
         /// </summary>
         private MultiFormSourceFormatContextItemVO GetFormatUniqueIDItemInternal(string memberUniqueID, MemberVO member, List<MultiFormSourceFormatContextItemVO> items)
@@ -387,8 +387,8 @@ namespace MelveRo.Model.DTO.FormDTO
                 return null;
             }
 
-            // Without a dimension and member, property and expression definitions resolve to null.
-            // Only value and existence items give a format on this path.
+            // Without a dimension and member, Attribute and Expression definitions resolve to null.
+            // Only Text and Undefined items give a format on this path.
             return CreateFormat(null, null, item);
         }
 
@@ -463,9 +463,9 @@ namespace MelveRo.Model.DTO.FormDTO
         /// <summary>
         /// Builds, through CreateKey, the same keys CreateFormatExpression looks up, one per member
         /// of the dimension named by the context code. The global context or an unknown dimension
-        /// gives an empty list, and null keys are dropped. Only key and property items are
-        /// deduplicated: three members sharing the property value "EUR" give a single "EUR", and a
-        /// key item collapses to one ReferenceValue.
+        /// gives an empty list, and null keys are dropped. Only Text and Attribute items are
+        /// deduplicated: three members sharing the attribute value "EUR" give a single "EUR", and a
+        /// Text item collapses to one ReferenceValue.
         /// </summary>
         public List<string> CreateKeys(CubeVO cube, MultiFormSourceFormatContextVO context, MultiFormSourceFormatContextItemVO item)
         {
@@ -510,7 +510,7 @@ namespace MelveRo.Model.DTO.FormDTO
         }
 
         /// <summary>
-        /// Key items ignore the member. An "all" item yields the member ID, or an empty string when
+        /// Text items ignore the member. An Any item yields the member ID, or an empty string when
         /// there is no member. Any other unmatched case yields null.
         /// </summary>
         public string CreateKey(DimensionVO dimension, MemberVO member, MultiFormSourceFormatContextItemVO item)
@@ -549,7 +549,7 @@ namespace MelveRo.Model.DTO.FormDTO
         }
 
         /// <summary>
-        /// An existence item yields the enum name "existence" instead of a definition, so a match
+        /// An Undefined item yields the enum name "Undefined" instead of a definition, so a match
         /// still shows as non-null. Unknown definition types give null.
         /// </summary>
         private string CreateFormat(DimensionVO dimension, MemberVO member, MultiFormSourceFormatContextItemVO item)
@@ -652,7 +652,7 @@ namespace MelveRo.Model.DTO.FormDTO
         }
 
         /// <summary>
-        /// With several PARENT_LEVEL items cached, the dictionary does not define which one is
+        /// With several Level items cached, the dictionary does not define which one is
         /// returned. The empty dictionary returned on a miss is new each time, so writes to it are
         /// not kept.
         /// </summary>

@@ -2,8 +2,5 @@ namespace MelveRo.Model.DTO.IdentityDTO
 {
     public enum IdentityAuthenticationProviderType
     {
-        Local,
-        ActiveDirectory,
-        OpenIdConnect
     }
 }

@@ -2,9 +2,5 @@ namespace MelveRo.Infrastructure.DTO.InfrastructureDTO
 {
     public enum SimpleProcessStatusType
     {
-        Pending,
-        Running,
-        Finished,
-        Error
     }
 }

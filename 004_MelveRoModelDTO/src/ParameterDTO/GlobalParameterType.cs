@@ -5,7 +5,5 @@ namespace MelveRo.Model.DTO.ParameterDTO
     /// </summary>
     public enum GlobalParameterType
     {
-        Logo,
-        LoginBackground
     }
 }

@@ -5,9 +5,5 @@ namespace MelveRo.Model.DTO.ReportDTO
     /// </summary>
     public class ReportServerCatalogItemDTO
     {
-        public string Id { get; set; }
-        public string Name { get; set; }
-        public string Path { get; set; }
-        public ReportServerCatalogItemType Type { get; set; }
     }
 }

@@ -2,8 +2,5 @@ namespace MelveRo.Model.DTO.ManagerDTO.Notification
 {
     public enum NotificationCubeChangesQualityStatusEnum
     {
-        Ok,
-        Warning,
-        Error
     }
 }

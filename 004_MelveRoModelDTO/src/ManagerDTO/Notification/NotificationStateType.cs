@@ -5,11 +5,6 @@ namespace MelveRo.Model.DTO.ManagerDTO.Notification
     /// </summary>
     public enum NotificationStateType
     {
-        Running,
-        RunningWithError,
-        Finished,
-        FinishedWithError,
-        Canceled,
         Error
     }
 }

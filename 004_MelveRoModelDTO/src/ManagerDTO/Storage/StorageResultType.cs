@@ -2,8 +2,5 @@ namespace MelveRo.Model.DTO.ManagerDTO.Storage
 {
     public enum StorageResultType
     {
-        Success,
-        NotFound,
-        Error
     }
 }

@@ -5,9 +5,5 @@ namespace MelveRo.Model.DTO.SecurityDTO.Module
     /// </summary>
     public enum ModuleType
     {
-        Admin,
-        Manager,
-        Analyst,
-        Planner
     }
 }
