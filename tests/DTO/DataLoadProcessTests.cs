@@ -50,7 +50,7 @@ public class DataLoadProcessTests
         properties.Set("Name", "sales \"2026\"");
         properties.SetList("Columns", new List<int> { 1, 2 });
         properties.SetList("Empty", new List<string>());
-        properties.SetList("Regions", new List<string> { "Norte", "Sul" });
+        properties.SetList("Regions", new List<string> { "", "Norte", "Sul" });
         Assert.Equal(7, properties.Get("Missing", 7));
         Assert.Equal("csv", properties.Get("Format", "csv"));
 
@@ -59,7 +59,7 @@ public class DataLoadProcessTests
         Assert.Equal((5, "sales \"2026\"", 7), (copy.Get<int>("Rows"), copy.Get<string>("Name"), copy.Get<int>("Missing")));
         Assert.Equal(new[] { 1, 2 }, copy.GetList<int>("Columns"));
         Assert.Empty(copy.GetList<string>("Empty"));
-        Assert.Equal(new[] { "Norte", "Sul" }, copy.GetList<string>("Regions"));
+        Assert.Equal(new[] { "", "Norte", "Sul" }, copy.GetList<string>("Regions"));
         Assert.Equal("Rows[(@@)]5", new DataLoadProcessPropertyCollectionVO("Rows[(@@)]5").Serialize());
         Assert.Throws<ArgumentException>(() => copy.Load(new Dictionary<string, string> { ["Rows"] = "1" }));
     }

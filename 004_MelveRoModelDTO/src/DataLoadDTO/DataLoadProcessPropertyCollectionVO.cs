@@ -281,18 +281,8 @@ namespace MelveRo.Model.DTO.DataLoadDTO
         /// <returns>REtorna un string la lista</returns>
         private string SerializeList<L>(List<L> list)
         {
-            StringBuilder builder = new StringBuilder();
-            foreach (L item in list)
-            {
-                // The delimiter goes only between items, e.g. the list [1, 2] becomes "1[(@)]2".
-                if (builder.Length > 0)
-                {
-                    builder.Append(DELIMITER_LIST);
-                }
-                builder.Append(ToString<L>(item));
-            }
-
-            return builder.ToString();
+            // The delimiter goes between items, empty ones too, e.g. the list [1, 2] becomes "1[(@)]2".
+            return string.Join(DELIMITER_LIST, list.Select(item => ToString<L>(item)));
         }
 
         /// <summary>
