@@ -128,14 +128,7 @@ namespace MelveRo.Model.DTO.DataLoadDTO
         /// <param name="value">Valor a ser asignado</param>
         public void Set<T>(string name, T value)
         {
-            if (typeof(T) == typeof(string))
-            {
-                SetString(name, (string)Convert.ChangeType(value, typeof(string)));
-            }
-            else
-            {
-                SetString(name, ToString<T>(value));
-            }
+            SetString(name, ToString<T>(value));
         }
         /// <summary>
         /// Asigna la propiedad con valor de tipo string
