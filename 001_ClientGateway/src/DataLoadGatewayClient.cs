@@ -526,7 +526,7 @@ namespace ClientGateway
         {
             var jsonSettings = new JsonSerializerOptions().ClientGateway(gatewayTask.ForceColumnTypeAsString);
 
-            CosmosClient cosmosClient = new CosmosClient(dataSource.StringConnection);
+            using CosmosClient cosmosClient = new CosmosClient(dataSource.StringConnection);
             Database database = cosmosClient.GetDatabase(dataSource.Configuration["Database"]);
             Container container = database.GetContainer(dataSource.Configuration["Container"]);
 
