@@ -70,6 +70,13 @@ public class HealthChecker
             return;
         }
 
-        KeepAlive();
+        try
+        {
+            KeepAlive();
+        }
+        catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException)
+        {
+            // The file could not be written this time; the next tick tries again.
+        }
     }
 }
