@@ -191,7 +191,7 @@ namespace MelveRo.Infrastructure.Extension
         private static bool DetectHeader(IList<string> sample, string delimiter)
         {
             // Considering the separator tag if it exist and assuming that the first row is the header if it has a line separator tag at the first row ( will be evaluated at the next row )
-            var line = HasSeparatorTag(sample)
+            var line = HasSeparatorTag(sample) && sample.Count > 1
                 ? 1
                 : 0;
 
