@@ -28,7 +28,15 @@ namespace MelveRo.Infrastructure.Extension
             {
                 // The factory runs only on a miss, and its result, even null, is stored under the
                 // key.
-                entry = func.Invoke();
+                try
+                {
+                    entry = func.Invoke();
+                }
+                catch
+                {
+                    dictionary.Remove(key);
+                    throw;
+                }
             }
 
             return entry;
