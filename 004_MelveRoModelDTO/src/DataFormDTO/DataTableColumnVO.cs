@@ -46,8 +46,8 @@ namespace MelveRo.Model.DTO.DataFormDTO
         public bool IsNew => Code <= 0;
 
         /// <summary>
-        /// OriginalDataType carries no DataMember, so after a DataContract round trip it is back at
-        /// its default and this check compares against that default.
+        /// OriginalDataType carries a DataMember, so it survives a DataContract round trip and this
+        /// check compares against the stored type.
         /// </summary>
         public bool IsDataTypeChanged => DataType != OriginalDataType;
 
@@ -70,6 +70,7 @@ namespace MelveRo.Model.DTO.DataFormDTO
         [DataMember]
         public DataTableColumnDataType DataType { get; set; }
 
+        [DataMember]
         public DataTableColumnDataType OriginalDataType { get; set; }
 
         [DataMember]

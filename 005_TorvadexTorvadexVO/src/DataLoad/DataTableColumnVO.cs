@@ -112,10 +112,7 @@ namespace Torvadex.Torvadex.VO.DataLoad
 
         [DataMember]
         public DataLoadColumnDataType DataType { get; set; }
-        /// <summary>
-        /// Not a DataMember, so data-contract serialization does not carry it and IsDataTypeChanged
-        /// can then report a change.
-        /// </summary>
+        [DataMember]
         public DataLoadColumnDataType OriginalDataType { get; set; }
         [DataMember]
         public List<DataLoadParameterVO> Parameters { get; set; }
