@@ -63,12 +63,13 @@ public class DataLoadMissingMappingContextVO : IEquatable<DataLoadMissingMapping
 
 	public override int GetHashCode()
 	{
-		HashCode result = default(HashCode);
+		// Order-independent combination, matching Equals, which ignores order.
+		int result = 0;
 		foreach (DataLoadMissingMappingValuesDTO item in _context)
 		{
-			result.Add(item.GetHashCode());
+			result = unchecked(result + item.GetHashCode());
 		}
-		return result.ToHashCode();
+		return result;
 	}
 
 	public static bool operator ==(DataLoadMissingMappingContextVO? m1, DataLoadMissingMappingContextVO? m2)
