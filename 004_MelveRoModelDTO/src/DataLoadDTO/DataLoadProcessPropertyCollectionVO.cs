@@ -86,8 +86,8 @@ namespace MelveRo.Model.DTO.DataLoadDTO
         /// <returns>Devuelve propiedad acorde al nombre buscado</returns>
         public T Get<T>(string name, T valueDefault)
         {
-            // The default is stored as JSON text, as Set writes it, so it is then parsed back like
-            // any other stored value, e.g. 5 is stored as "5".
+            // The default is stored as Set writes it, so it is then parsed back like any other
+            // stored value, e.g. 5 is stored as "5".
             string value = ToString<T>(valueDefault);
             return FromString<T>(Get(name, value));
         }
@@ -215,7 +215,7 @@ namespace MelveRo.Model.DTO.DataLoadDTO
             {
                 return (T)Convert.ChangeType(value, typeof(T));
             }
-            else if (value != null)
+            else if (!string.IsNullOrEmpty(value))
             {
                 return JsonSerializer.Deserialize<T>(value);
             }
