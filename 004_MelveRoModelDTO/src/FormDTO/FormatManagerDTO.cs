@@ -169,10 +169,9 @@ namespace MelveRo.Model.DTO.FormDTO
         }
 
         /// <summary>
-        /// Null results are cached too, so a miss is not recomputed. The key leaves out
-        /// currentContextCode, so the result from the first call for a member, type and subtype is
-        /// returned for every later context code. Example: unique ID "m1", type cast to 3 and no
-        /// subtype give the key "m1_3_0".
+        /// Null results are cached too, so a miss is not recomputed. The key includes
+        /// currentContextCode, so each context code is cached apart. Example: unique ID "m1", type
+        /// cast to 3, no subtype and no context code give the key "m1_3_0_".
         /// </summary>
         public string GetFormatUniqueID(string memberUniqueID, MultiFormSourceFormatContextItemType type, MultiFormSourceFormatContextItemSubType? subType = null, string currentContextCode = null)
         {
@@ -181,7 +180,7 @@ namespace MelveRo.Model.DTO.FormDTO
                 return null;
             }
 
-            string key = CreateKeyMemberUniqueID(memberUniqueID, type, subType.GetValueOrDefault());
+            string key = CreateKeyMemberUniqueID(memberUniqueID, type, subType.GetValueOrDefault()) + "_" + currentContextCode;
 
             if (!_cacheMemberUniqueID.ContainsKey(key))
             {

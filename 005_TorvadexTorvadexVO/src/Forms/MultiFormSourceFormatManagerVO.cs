@@ -240,8 +240,7 @@ namespace Torvadex.Torvadex.VO.Forms
         }
 
         /// <summary>
-        /// The cache key leaves out currentContextCode. The first context used for a given member,
-        /// type and subtype therefore fixes the cached answer for all later calls.
+        /// The cache key includes currentContextCode, so each context code is cached apart.
         /// </summary>
         public string GetFormatUniqueID(string memberUniqueID, MultiFormSourceFormatContextItemType type, MultiFormSourceFormatContextItemSubType? subType = null, string currentContextCode = null)
         {
@@ -249,7 +248,7 @@ namespace Torvadex.Torvadex.VO.Forms
             {
                 return null;
             }
-            string key = CreateKeyMemberUniqueID(memberUniqueID, type, subType.GetValueOrDefault());
+            string key = CreateKeyMemberUniqueID(memberUniqueID, type, subType.GetValueOrDefault()) + "_" + currentContextCode;
             if (!_cacheMemberUniqueID.ContainsKey(key))
             {
                 _cacheMemberUniqueID.Add(key, GetFormatUniqueIDInternal(memberUniqueID, type, subType, currentContextCode));
