@@ -215,8 +215,8 @@ namespace Torvadex.Torvadex.VO.Administration
             application.Code = this.Code;
             application.Description = this.Description;
             application.Name = this.Name;
-            // Requires State to be set, because calling Clone on a null State throws.
-            application.State = this.State.Clone();
+            // A null State is copied as null.
+            application.State = this.State == null ? null : this.State.Clone();
             application.Type = this.Type;
             application.WorkflowType = this.WorkflowType;
             application.Order = this.Order;
