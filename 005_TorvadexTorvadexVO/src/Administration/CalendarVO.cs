@@ -1,6 +1,7 @@
 using System;
 using System.Text;
 using System.Text.RegularExpressions;
+using System.Net;
 using System.Linq;
 using System.Collections.Generic;
 
@@ -127,14 +128,14 @@ namespace Torvadex.Torvadex.VO.Administration
                             builderHTML.AppendFormat("<font face='Calibri'>{0}</font>", builder.ToString());
                             builder = new StringBuilder();
                         }
-                        builderHTML.AppendFormat("<a href='{0}'><font face='Calibri'>{1}</font></a>", taskDescriptionHTMLLineWords[i + 1], taskDescriptionHTMLLineWords[i]);
+                        builderHTML.AppendFormat("<a href='{0}'><font face='Calibri'>{1}</font></a>", WebUtility.HtmlEncode(taskDescriptionHTMLLineWords[i + 1]), WebUtility.HtmlEncode(taskDescriptionHTMLLineWords[i]));
                         pularIndex = i + 1;
                         continue;
                     }
                     //WORD IS NOT "URL"
                     else if (i != pularIndex && i != pularIndex - 1)
                     {
-                        builder.AppendFormat("{0} ", taskDescriptionHTMLLineWords[i]);
+                        builder.AppendFormat("{0} ", WebUtility.HtmlEncode(taskDescriptionHTMLLineWords[i]));
                     }
                 }
 
