@@ -900,8 +900,11 @@ namespace Torvadex.Torvadex.VO.Administration
                 foreach (PlannedScenarioFilterVO plannedScenarioFilter in this.PlannedScenarioFilters)
                 {
                     // Throws if a filter with a member id points to a dimension id that no longer
-                    // exists. Filters whose member id is empty are not skipped here either, so any
-                    // filter present must resolve once at least one filter holds a member id.
+                    // exists. Filters whose member id is empty are skipped.
+                    if (String.IsNullOrEmpty(plannedScenarioFilter.MemberId))
+                    {
+                        continue;
+                    }
                     dimensionVO = getDimensionById(this, plannedScenarioFilter.DimensionId);
                     memberVO = DimensionVO.getMemberById(dimensionVO.Members, plannedScenarioFilter.MemberId, true);
                     // Joins the unique ids with commas and no spaces. Example: two filters give
@@ -930,9 +933,9 @@ namespace Torvadex.Torvadex.VO.Administration
             {
                 formulaBuffer.Add(memberVO.Formula);
             }
-            // Member formulas come first and cube formulas are added after them; the position
-            // ordering below decides the final order.
-            formulaBuffer.AddRange(cube.Formulas);
+            // Member formulas come first and cube formulas with a positive position are added
+            // after them; the position ordering below decides the final order.
+            formulaBuffer.AddRange(cube.Formulas.Where(f => f.Position > 0));
             formulaBuffer = orderFormulasByPosition(formulaBuffer);
             return formulaBuffer;
         }
