@@ -81,9 +81,9 @@ namespace Torvadex.Torvadex.VO.Administration
         /// <param name="other">Group to compare with</param>
         public bool Equals(FormulaGroupVO other)
         {
-            // Equality uses only the code; name and GUID are ignored. A null argument throws.
+            // Equality uses only the code; name and GUID are ignored. A null argument is not equal.
             // GetHashCode is not overridden, so hash-based collections do not use this equality.
-            return other.Code == this.Code;
+            return other != null && other.Code == this.Code;
         }
 
     }
