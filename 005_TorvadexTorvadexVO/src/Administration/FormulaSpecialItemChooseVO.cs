@@ -86,7 +86,7 @@ namespace Torvadex.Torvadex.VO.Administration
             item.Type = Type;
             foreach (FormulaSpecialItemVO cloneItem in this)
             {
-                item.Add(cloneItem);
+                item.Add(cloneItem.Clone(item));
             }
             return item;
         }
