@@ -27,7 +27,7 @@ namespace Torvadex.Torvadex.VO.Administration
             FormulaSpecialItemCumAdjustVO parentClone = new FormulaSpecialItemCumAdjustVO(parent);
 
             // Null slots are copied as null so that later arguments keep their positions.
-            foreach (FormulaSpecialBlockVO item in this)
+            foreach (FormulaSpecialItemVO item in this)
             {
                 if (item == null)
                     parentClone.Add(null);
