@@ -25,11 +25,11 @@ namespace Torvadex.Torvadex.VO.Administration
             FormulaSpecialItemFormatVO parentClone = new FormulaSpecialItemFormatVO(parent);
             parentClone.Type = Type;
 
-            // Children are shared, not cloned, so the copy and the original hold the same item
-            // objects.
+            // Children are cloned with the copy as their parent, so the copy and the original
+            // hold separate item objects.
             foreach (FormulaSpecialItemVO item in this)
             {
-                parentClone.Add(item);
+                parentClone.Add(item.Clone(parentClone));
             }
 
             return parentClone;
@@ -61,10 +61,9 @@ namespace Torvadex.Torvadex.VO.Administration
 
             foreach (FormulaSpecialItemVO item in this)
             {
-                // The high-level text uses each child's formula text, so both outputs are the
-                // same.
+                // Nested blocks use their high-level text; plain items use their formula text.
                 if (item.IsBlock)
-                    result.AppendFormat(", ({0})", item.GetFormulaText(cube));
+                    result.AppendFormat(", ({0})", item.GetTextHighLevel(cube));
                 else
                     result.AppendFormat(", {0}", item.GetFormulaText(cube));
             }
