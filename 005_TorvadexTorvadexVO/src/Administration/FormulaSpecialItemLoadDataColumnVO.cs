@@ -31,7 +31,7 @@ namespace Torvadex.Torvadex.VO.Administration
 			// The children are cloned with the new block as their parent, and they are added in
 			// the same order, so the positional getters read the same slots.
 			FormulaSpecialItemLoadDataColumnVO block = new FormulaSpecialItemLoadDataColumnVO(parent);
-			block.Add(Dimension.Clone(block));
+			block.Add(this[0].Clone(block));
 			block.Add(Column.Clone(block));
 			if (Member != null)
 				block.Add(Member.Clone(block));
