@@ -75,7 +75,7 @@ namespace Torvadex.Torvadex.VO.Administration
 			{
 				// The dimension objects are compared by reference. The first matching column wins,
 				// and null means no column maps that dimension.
-				if (column.Dimension.GetDimension(0) == dimension)
+				if (column.Dimension != null && column.Dimension.GetDimension(0) == dimension)
 					return column.Column;
 			}
 			return null;
