@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Text;
 
 namespace Torvadex.Torvadex.VO.Administration
@@ -69,9 +70,9 @@ namespace Torvadex.Torvadex.VO.Administration
 			}
 			else
 			{
-				// Base is written with the current culture's decimal format, so 2.5 can come out
-				// as "2,5" under some cultures.
-				sb.AppendFormat("Log(({0}),{1})", Item.GetFormulaText(cube), Base.Value.ToString());
+				// Base is written with the invariant decimal format, so 2.5 always comes out
+				// as "2.5" regardless of the current culture.
+				sb.AppendFormat("Log(({0}),{1})", Item.GetFormulaText(cube), Base.Value.ToString(CultureInfo.InvariantCulture));
 			}
 			return sb.ToString();
 		}
@@ -85,7 +86,7 @@ namespace Torvadex.Torvadex.VO.Administration
 			}
 			else
 			{
-				sb.AppendFormat("Log(({0}),{1})", Item.GetTextHighLevel(cube), Base.ToString());
+				sb.AppendFormat("Log(({0}),{1})", Item.GetTextHighLevel(cube), Base.Value.ToString(CultureInfo.InvariantCulture));
 			}
 			return sb.ToString();
 		}
