@@ -21,11 +21,10 @@ namespace Torvadex.Torvadex.VO.Administration
 
             clone.Type = this.Type;
             
-            // The items are added as they are, not cloned, so the clone lists the same item
-            // objects as the original.
+            // Each item is cloned under the new block, so the clone owns its own item objects.
             foreach (FormulaSpecialItemVO item in this)
             {
-                clone.Add(item);
+                clone.Add(item.Clone(clone));
             }
 
             return clone;
