@@ -138,7 +138,11 @@ namespace Torvadex.Torvadex.VO.Administration
 		{
 			// Caches null results too, so a text that is not found is not searched again. The
 			// cache is not serialized and is null after deserialization, because the constructor
-			// does not run.
+			// does not run, so it is created here. A null text is not cached.
+			if (text == null)
+				return GetValueInternal(text);
+			if (this._cacheValue == null)
+				this._cacheValue = new Dictionary<String, Nullable<Decimal>>();
 			if (!this._cacheValue.ContainsKey(text))
 				this._cacheValue.Add(text, GetValueInternal(text));
 
@@ -151,8 +155,9 @@ namespace Torvadex.Torvadex.VO.Administration
 		public Nullable<Decimal> GetValueInternal(String text)
 		{
 			LinkedListItemVO item = null;
-			if (!string.IsNullOrEmpty(text))
-				item = this.LinkedListItems.Find(lli => lli.Code == text.GetHashCode());
+			Int32 code;
+			if (!string.IsNullOrEmpty(text) && Int32.TryParse(text, out code))
+				item = this.LinkedListItems.Find(lli => lli.Code == code);
 
 			if (string.IsNullOrEmpty(text) || (item == null))
 			{
