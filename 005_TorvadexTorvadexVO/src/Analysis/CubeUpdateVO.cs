@@ -152,7 +152,14 @@ namespace Torvadex.Torvadex.VO.Analysis
 			}
 
 			foreach (KeyValuePair<string, List<string>> contextInner in this._context)
-				context.Add(contextInner.Key, contextInner.Value);
+			{
+				if (!context.ContainsKey(contextInner.Key))
+					context.Add(contextInner.Key, contextInner.Value);
+				else
+					foreach (string item in contextInner.Value)
+						if (!context[contextInner.Key].Contains(item))
+							context[contextInner.Key].Add(item);
+			}
 
 			return context;
 		}
