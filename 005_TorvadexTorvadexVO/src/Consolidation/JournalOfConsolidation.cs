@@ -14,7 +14,7 @@ namespace Torvadex.Torvadex.VO.Consolidation
 	/// in step by Add and Remove.
 	/// </summary>
 	[Serializable()]
-	[DataContract()]
+	[DataContract(IsReference = true)]
 	public class JournalItemCollectionVO : IEnumerable<JournalItemVO>
 	{
 		[DataMember] private JournalVO Parent { get; set; }
@@ -105,7 +105,7 @@ namespace Torvadex.Torvadex.VO.Consolidation
 	#region JournalItemVO
 
 	[Serializable()]
-	[DataContract()]
+	[DataContract(IsReference = true)]
 	public class JournalItemVO
 	{
 		[DataMember] public int Code { get; set; }
@@ -178,7 +178,7 @@ namespace Torvadex.Torvadex.VO.Consolidation
 	#region JournalVO
 
 	[Serializable()]
-	[DataContract()]
+	[DataContract(IsReference = true)]
 	public class JournalVO
 	{
 		[DataMember] public int Code { get; set; }
