@@ -135,8 +135,8 @@ namespace Torvadex.Torvadex.VO.DataLoad
 
         /// <summary>
         /// The "value" column has no dimension. Every other fact column name is assumed to have a
-        /// three-character prefix, which is removed to get the dimension id. For example, "C_ABC"
-        /// gives "ABC". A name shorter than three characters throws.
+        /// two-character prefix, which is removed to get the dimension id. For example, "C_ABC"
+        /// gives "ABC". A name shorter than two characters throws.
         /// </summary>
         public Administration.DimensionVO GetColumnDimension(System.Collections.Generic.List<Administration.DimensionVO> dimensions)
         {
@@ -147,7 +147,7 @@ namespace Torvadex.Torvadex.VO.DataLoad
             //Como os campos dos fatos que representam a dimensão começam com
             //C_ além do identificar da dimensão o substring remove este 
             //porque o identificar da dimensão não o possui.    
-            string id = this.FactColumnName.Substring(3);
+            string id = this.FactColumnName.Substring(2);
             return dimensions.Find(dim => dim.getId() == id);
         }
 
