@@ -74,7 +74,7 @@ namespace Torvadex.Torvadex.VO.ETL
 		{
 			if (length == null)
 			{
-				length = _rows.Count;
+				length = _rows.Count - offset;
 			}
 			List<PackageTableRowVO> rows = new List<PackageTableRowVO>();
 			// Walks backwards so RemoveAt does not shift indexes still to be visited. Example:
