@@ -136,9 +136,8 @@ namespace MelveRo.Model.DTO.DataFormDTO
         }
 
         /// <summary>
-        /// Copies the lists into new lists so the clone does not share them. Alignment, Decimals,
-        /// DataTableColumn, DisplayName, FieldWidth and the user-security fields are not copied and
-        /// keep constructor defaults or null.
+        /// Copies the lists into new lists so the clone does not share them. DataTableColumn and
+        /// the user-security fields are not copied and keep constructor defaults or null.
         /// </summary>
         public DataFormFilterVO Clone(bool isImport)
         {
@@ -175,6 +174,10 @@ namespace MelveRo.Model.DTO.DataFormDTO
                 }
             }
             clone.NumberToOpenDrop = this.NumberToOpenDrop;
+            clone.Decimals = this.Decimals;
+            clone.Alignment = this.Alignment;
+            clone.DisplayName = this.DisplayName;
+            clone.FieldWidth = this.FieldWidth;
             clone.ColumnWidth = this.ColumnWidth;
             clone.ReadOnly = this.ReadOnly;
             clone.AllowDimensionMemberSearch = this.AllowDimensionMemberSearch;

@@ -128,8 +128,7 @@ namespace Torvadex.Torvadex.VO.Forms
 
         /// <summary>
         /// Column, dimension filter, list fields and nested orders are copied so the clone does not
-        /// share them. Decimals, Alignment, DisplayName and FieldWidth are not copied and keep
-        /// their constructor values.
+        /// share them. Decimals, Alignment, DisplayName and FieldWidth are copied as well.
         /// </summary>
         public DataFormFilterVO Clone(bool isImport)
         {
@@ -176,6 +175,10 @@ namespace Torvadex.Torvadex.VO.Forms
             }
 
             filter.NumberToOpenDrop = this.NumberToOpenDrop;
+            filter.Decimals = this.Decimals;
+            filter.Alignment = this.Alignment;
+            filter.DisplayName = this.DisplayName;
+            filter.FieldWidth = this.FieldWidth;
 
             filter.ColumnWidth = this.ColumnWidth;
             filter.ReadOnly = this.ReadOnly;
