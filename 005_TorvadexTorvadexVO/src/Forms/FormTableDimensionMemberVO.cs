@@ -355,8 +355,7 @@ namespace Torvadex.Torvadex.VO.Forms
 
         /// <summary>
         /// The dependency map and MemberCalculated are shared by reference with the source member,
-        /// not copied. Child clones keep the source children's owner collection, because Clone is
-        /// called without a parent.
+        /// not copied. Child clones are owned by the clone's child collection.
         /// </summary>
         public FormTableDimensionMemberVO Clone(FormTableDimensionMemberCollectionVO parent = null, bool cloneChildren = true)
         {
@@ -367,7 +366,8 @@ namespace Torvadex.Torvadex.VO.Forms
             formTableDimensionMemberCollectionClone.Members = new FormTableDimensionMemberCollectionVO(formTableDimensionMemberCollectionClone);
             formTableDimensionMemberCollectionClone.HasChildrenInCube = this.HasChildrenInCube;
             formTableDimensionMemberCollectionClone.Id = this.Id;
-            formTableDimensionMemberCollectionClone.CubeId = this.CubeId;
+            formTableDimensionMemberCollectionClone.cubeId = this.cubeId;
+            formTableDimensionMemberCollectionClone._cubeIdhash = this._cubeIdhash;
             formTableDimensionMemberCollectionClone.Name = this.Name;
             formTableDimensionMemberCollectionClone.Text = this.Text;
             formTableDimensionMemberCollectionClone.LevelCaption = this.LevelCaption;
@@ -379,7 +379,7 @@ namespace Torvadex.Torvadex.VO.Forms
             {
                 foreach (FormTableDimensionMemberVO formTableDimensionMember in this.Members)
                 {
-                    formTableDimensionMemberCollectionClone.Members.Add(formTableDimensionMember.Clone());
+                    formTableDimensionMemberCollectionClone.Members.Add(formTableDimensionMember.Clone(formTableDimensionMemberCollectionClone.Members));
                 }
             }
 
