@@ -19,7 +19,7 @@ namespace Torvadex.Torvadex.VO.Forms
     public class FormTableManagerVO
     {
         /// <summary>
-        /// Fixed at construction; the property exposes no setter.
+        /// Fixed at construction; the property exposes no public setter.
         /// </summary>
         [DataMember]
         private bool _useLazyLoadRolesDynamic; 
@@ -90,6 +90,10 @@ namespace Torvadex.Torvadex.VO.Forms
             get
             {
                 return this._useLazyLoadRolesDynamic;
+            }
+            private set
+            {
+                this._useLazyLoadRolesDynamic = value;
             }
         }
 
