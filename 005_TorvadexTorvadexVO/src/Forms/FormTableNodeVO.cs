@@ -503,7 +503,7 @@ namespace Torvadex.Torvadex.VO.Forms
 
         /// <summary>
         /// Member and DataColumn are shared by reference. Cloned children do not get nodeClone as
-        /// Parent, and with cloneParent each child clones the parent chain again.
+        /// Parent, and they are cloned without their parent chain.
         /// </summary>
         public FormTableNodeVO Clone(bool cloneNodes, bool cloneParent)
         {
@@ -516,7 +516,7 @@ namespace Torvadex.Torvadex.VO.Forms
             {
                 foreach (FormTableNodeVO node in this.nodes)
                 {
-                    nodeClone.Nodes.Add(node.Clone(cloneNodes, cloneParent));
+                    nodeClone.Nodes.Add(node.Clone(cloneNodes, false));
                 }
             }
             nodeClone.Id = this.Id;
@@ -524,14 +524,14 @@ namespace Torvadex.Torvadex.VO.Forms
             nodeClone.Dimension = this.Dimension;
             nodeClone.DimensionName = this.DimensionName;
             nodeClone.Text = this.Text;
-            // Assigned after Member so the Expanded setter sees an expandable node; a
-            // non-expandable source leaves the clone's default of true.
-            nodeClone.Expanded = this.Expanded;
             nodeClone.Level = this.Level;
             nodeClone.LevelCaption = this.LevelCaption;
             nodeClone.ColSpan = this.ColSpan;
             nodeClone.RowSpan = this.RowSpan;
             nodeClone.Member = this.Member;
+            // Assigned after Member so the Expanded setter sees an expandable node; a
+            // non-expandable source leaves the clone's default of true.
+            nodeClone.Expanded = this.Expanded;
             nodeClone.DataColumn = this.DataColumn;
             nodeClone.Alignment = this.Alignment;
             nodeClone.URL = this.URL;
