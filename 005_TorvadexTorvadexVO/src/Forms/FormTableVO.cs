@@ -1110,9 +1110,9 @@ namespace Torvadex.Torvadex.VO.Forms
         /// <returns>Chaves para cada item em hash do contexto.</returns>
         private List<string> GetFormTableCellHashKeys()
         {
-            // The keys are cached once and never reset, so they keep the dimension layout of the
-            // first call. A null result (no cells yet) is not cached and is rebuilt on the next
-            // call.
+            // The keys are cached until ClearCacheHash is called, so they keep the dimension layout
+            // of the call that built them. A null result (no cells yet) is not cached and is
+            // rebuilt on the next call.
             if (_cacheHashContextKeys == null)
                 _cacheHashContextKeys = GetFormTableCellHashKeysInternal(); ;
 
@@ -1257,6 +1257,8 @@ namespace Torvadex.Torvadex.VO.Forms
         public void ClearCacheHash()
         {
             _cacheHash = false;
+            _cacheHashContextKeys = null;
+            _cacheRestrictionsDictionary = null;
         }
 
         /// <summary>
@@ -1266,8 +1268,7 @@ namespace Torvadex.Torvadex.VO.Forms
         {
             // The cache is built only once. Adding rows, changing dimensions or changing
             // restriction members leaves it stale until ClearCacheHash is called. ClearCacheHash
-            // does not reset _cacheHashContextKeys, _cacheRestrictionsDictionary, _isLeafPages or
-            // the leaf dictionaries.
+            // does not reset _isLeafPages or the leaf dictionaries.
             if (_cacheHash)
                 return;
 
