@@ -165,7 +165,7 @@ namespace Torvadex.Torvadex.VO.Forms
                 return definition;
             }
 
-            definition = GetFormat(MultiFormSourceFormatContextVO.ROWS, type, subType);
+            definition = GetFormatInContext(MultiFormSourceFormatContextVO.ROWS, type, subType);
             if (definition != null)
             {
                 return definition;
@@ -178,6 +178,20 @@ namespace Torvadex.Torvadex.VO.Forms
             }
 
             return GetFormat(string.Empty, type, subType);
+        }
+
+        private string GetFormatInContext(string contextCode, MultiFormSourceFormatContextItemType type, MultiFormSourceFormatContextItemSubType? subType)
+        {
+            MultiFormSourceFormatContextVO context = Format.Contexts.GetContext(contextCode);
+            if (context == null)
+            {
+                return null;
+            }
+            MultiFormSourceFormatContextItemVO item = context.Items.Find(ci =>
+                ci.Type == type &&
+                (subType == null || ci.SubType == subType.Value) &&
+                (ci.DefinitionType == MultiFormSourceFormatContextItemObjectType.Text));
+            return item == null ? null : item.Definition;
         }
 
         private string GetFormatSpecific(FormTableDimensionMemberCollectionVO members, MultiFormSourceFormatContextItemType type, MultiFormSourceFormatContextItemSubType? subType = null)
@@ -195,7 +209,7 @@ namespace Torvadex.Torvadex.VO.Forms
             {
                 // The member's dimension id serves as the current context code, so the dimension's
                 // own context is checked twice.
-                string definition = GetFormat(member, type, subType, member.Dimension.Id);
+                string definition = GetFormat(member, type, subType, member.Dimension == null ? null : member.Dimension.Id);
                 if (definition != null)
                 {
                     return definition;
