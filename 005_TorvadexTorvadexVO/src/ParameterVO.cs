@@ -333,13 +333,13 @@ namespace Torvadex.Torvadex.VO
         /// <summary>
         /// True only for the two folder-path parameters when their value lacks a trailing
         /// backslash. Example: "C:\Load" under ExcelLoadPath gives true, while "C:\Load\" gives
-        /// false. Description must be non-null, because EndsWith runs before any other test.
+        /// false. A null description gives false.
         /// </summary>
         public bool IsInvalidDirectoryPath()
         {
             // A trailing backslash makes the value acceptable for every code, so this test comes
             // first.
-            if (this.description.EndsWith("\\"))
+            if (this.description == null || this.description.EndsWith("\\"))
                 return false;
             // Codes are compared with the enum member names. Any code not listed here is never
             // reported as an invalid path.
