@@ -50,10 +50,10 @@ namespace Torvadex.Torvadex.VO.Security
         private List<RoleTorvadexItemDynamicVO> _innerList = new List<RoleTorvadexItemDynamicVO>();
         private List<string> _dictionaryKey = new List<string>();
         /// <summary>
-        /// Arrays start null until the first rebuild, so a fast lookup before any Add or InnerList
-        /// assignment throws.
+        /// The hash array starts empty and the other arrays null until the first rebuild, so a fast
+        /// lookup before any Add or InnerList assignment finds nothing.
         /// </summary>
-        private int[] _arrayHash;
+        private int[] _arrayHash = new int[0];
         private string[] _arrayKey;
         private RoleTorvadexItemDynamicVO[] _arrayData;
         private string _dataSource;
