@@ -71,9 +71,9 @@ namespace Torvadex.Torvadex.VO.Security
                         _context = new RoleTorvadexItemCollectionVO();
                     else
                     {
-                        // Bad XML does not throw here, because DeserializeContext swallows the
-                        // error and yields an empty collection, so a corrupt context reads as no
-                        // restriction.
+                        // Bad XML throws here, because DeserializeContext passes the error on
+                        // instead of yielding an empty collection, so a corrupt context never
+                        // reads as no restriction.
                         _context = DeserializeContext(this._contextXML);
                         // The dictionary is built only on the deserialized path, and a freshly
                         // created empty collection skips this call.
@@ -250,34 +250,20 @@ namespace Torvadex.Torvadex.VO.Security
         /// </summary>
         private RoleTorvadexItemCollectionVO DeserializeContext(string xml)
         {
-            // Any parse failure, including a type mismatch that makes "as" return null from a
-            // successful parse, ends with an empty collection.
-            try
-            {
-                System.Xml.Serialization.XmlSerializer xs = new System.Xml.Serialization.XmlSerializer(typeof(RoleTorvadexItemCollectionVO));
-                System.IO.MemoryStream strm = new System.IO.MemoryStream(new System.Text.UTF8Encoding().GetBytes(xml));
-                return xs.Deserialize(strm) as RoleTorvadexItemCollectionVO;
-            }
-            catch
-            {
-                return new RoleTorvadexItemCollectionVO();
-            }
+            // Any parse failure is passed on to the caller, and a type mismatch makes "as"
+            // return null from a successful parse.
+            System.Xml.Serialization.XmlSerializer xs = new System.Xml.Serialization.XmlSerializer(typeof(RoleTorvadexItemCollectionVO));
+            System.IO.MemoryStream strm = new System.IO.MemoryStream(new System.Text.UTF8Encoding().GetBytes(xml));
+            return xs.Deserialize(strm) as RoleTorvadexItemCollectionVO;
         }
         /// <summary>
         /// Deserialize context from a xml.
         /// </summary>
         private RoleTorvadexItemDynamicCollectionVO DeserializeDynamicContext(string xml)
         {
-            try
-            {
-                System.Xml.Serialization.XmlSerializer xs = new System.Xml.Serialization.XmlSerializer(typeof(RoleTorvadexItemDynamicCollectionVO));
-                System.IO.MemoryStream strm = new System.IO.MemoryStream(new System.Text.UTF8Encoding().GetBytes(xml));
-                return xs.Deserialize(strm) as RoleTorvadexItemDynamicCollectionVO;
-            }
-            catch
-            {
-                return new RoleTorvadexItemDynamicCollectionVO();
-            }
+            System.Xml.Serialization.XmlSerializer xs = new System.Xml.Serialization.XmlSerializer(typeof(RoleTorvadexItemDynamicCollectionVO));
+            System.IO.MemoryStream strm = new System.IO.MemoryStream(new System.Text.UTF8Encoding().GetBytes(xml));
+            return xs.Deserialize(strm) as RoleTorvadexItemDynamicCollectionVO;
         }
     }
 }
