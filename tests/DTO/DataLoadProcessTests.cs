@@ -53,10 +53,11 @@ public class DataLoadProcessTests
         properties.SetList("Regions", new List<string> { "", "Norte", "Sul" });
         Assert.Equal(7, properties.Get("Missing", 7));
         Assert.Equal("csv", properties.Get("Format", "csv"));
+        Assert.Equal(0, properties.Get<int>("Unset"));
 
         var copy = new DataLoadProcessPropertyCollectionVO(properties.Serialize());
 
-        Assert.Equal((5, "sales \"2026\"", 7), (copy.Get<int>("Rows"), copy.Get<string>("Name"), copy.Get<int>("Missing")));
+        Assert.Equal((5, "sales \"2026\"", 7, 0), (copy.Get<int>("Rows"), copy.Get<string>("Name"), copy.Get<int>("Missing"), copy.Get<int>("Unset")));
         Assert.Equal(new[] { 1, 2 }, copy.GetList<int>("Columns"));
         Assert.Empty(copy.GetList<string>("Empty"));
         Assert.Equal(new[] { "", "Norte", "Sul" }, copy.GetList<string>("Regions"));
@@ -107,6 +108,7 @@ public class DataLoadProcessTests
 
         Assert.Equal(2, context.Context.Count);
         Assert.True(context == reversed);
+        Assert.Single(new HashSet<DataLoadMissingMappingContextVO> { context, reversed });
         Assert.NotEqual(new DataLoadMissingMappingValuesDTO("product", 7), new DataLoadMissingMappingValuesDTO("product", 7L));
 
         var values = new object[] { 7, 12.5m, new DateTime(2026, 3, 1), "North", "São Paulo", "O'Brien \"Jr\"" }.Select(v => new DataLoadMissingMappingValuesDTO("c", v)).ToList();

@@ -18,6 +18,7 @@ public class InfrastructureTests
         Assert.Equal(("delimited", "true", "\"", ";", "pt"), (semicolonPt["Format"], semicolonPt["Header"], semicolonPt["TextQualifier"], semicolonPt["ColumnDelimiter"], semicolonPt["Culture"]));
         Assert.Equal(("false", ",", "en"), (separatorEn["Header"], separatorEn["ColumnDelimiter"], separatorEn["Culture"]));
         Assert.Equal(",", CsvCultureDetector.GetProperties(new[] { "\"a;b\",c,d" })["ColumnDelimiter"]);
+        Assert.Equal(";", CsvCultureDetector.GetProperties(new[] { "sep=;" })["ColumnDelimiter"]);
         Assert.Throws<ArgumentException>(() => CsvCultureDetector.GetProperties(Array.Empty<string>()));
     }
 
@@ -45,6 +46,8 @@ public class InfrastructureTests
         Assert.Equal("made", dictionary.GetOrCreate("b", () => { calls++; return "made"; }));
         Assert.Equal("made", dictionary.GetOrCreate("b", () => { calls++; return "again"; }));
         Assert.Equal(1, calls);
+        Assert.Throws<InvalidOperationException>(() => dictionary.GetOrCreate("c", () => throw new InvalidOperationException()));
+        Assert.Equal("made", dictionary.GetOrCreate("c", () => "made"));
         Assert.Null(((Dictionary<string, string>)null).GetOrCreate("c", () => "never"));
     }
 

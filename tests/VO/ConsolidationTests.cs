@@ -44,5 +44,8 @@ public class ConsolidationTests
         copy.Context["acc"] = 6;
         Assert.False(line.IsEqual(copy));
         Assert.Equal(new[] { "ent" }, clone.Pages);
+        var sent = Cubes.DataContractCopy(journal);
+        Assert.Same(sent.Items, sent.GetJournalItem(1).Parent);
+        Assert.Equal(10m, sent.GetJournalItem(1).Debit);
     }
 }

@@ -105,4 +105,16 @@ internal static class Cubes
         attribute.setAttributeType(type);
         return attribute;
     }
+
+    /// <summary>
+    /// Sends a value through the data contract serializer and back, as the server's services do.
+    /// </summary>
+    public static T DataContractCopy<T>(T value)
+    {
+        var serializer = new System.Runtime.Serialization.DataContractSerializer(typeof(T));
+        using var stream = new MemoryStream();
+        serializer.WriteObject(stream, value);
+        stream.Position = 0;
+        return (T)serializer.ReadObject(stream);
+    }
 }

@@ -156,6 +156,8 @@ public class FormsTests
         Assert.Same(root, child.ParentRootDimension);
         Assert.Equal(("Group", true, false), (child.GetLevelCaption(1), child.IsAllChildremFromOtherDimension, root.IsAllChildremFromOtherDimension));
         Assert.Same(attribute, Assert.Single(root.GetNodes("acc")));
+        var deep = child.Clone(true, true);
+        Assert.Equal(("Group", 1, 2), (deep.LevelCaption, deep.Nodes.Count, deep.Parent.Nodes.Count));
     }
 
     [Fact]
@@ -341,6 +343,7 @@ public class FormsTests
         var list = new Torvadex.Torvadex.VO.Administration.LinkedListVO();
         list.LinkedListItems.Add(new Torvadex.Torvadex.VO.Administration.LinkedListItemVO { Code = 7, Description = "Approved" });
         Assert.Equal(7m, list.GetValue("Approved"));
+        Assert.Equal(7m, list.GetValue("7"));
         Assert.Null(list.GetValue("Rejected"));
     }
 
@@ -348,7 +351,7 @@ public class FormsTests
     public void V31_DataFormCopiesAndEquality()
     {
         var dataForm = new DataFormVO { Name = "Orders", DataTableCode = 3, Parent = new FormVO() };
-        var column = new DataFormFilterVO { Code = "c1", DataTableColumn = new Torvadex.Torvadex.VO.DataLoad.DataTableColumnVO { Code = 1, Name = "amount", TextLength = 10 }, FilterColumns = new List<string> { "a" } };
+        var column = new DataFormFilterVO { Code = "c1", Decimals = 4, DataTableColumn = new Torvadex.Torvadex.VO.DataLoad.DataTableColumnVO { Code = 1, Name = "amount", TextLength = 10 }, FilterColumns = new List<string> { "a" } };
         column.Orders.Add(new DataFormFilterVO { Code = "o1" });
         dataForm.Columns.Add(column);
         dataForm.Pages.Add(new DataFormFilterVO { Code = "p1", FilterDimension = new FormFilterVO { DimensionId = "acc" } });
@@ -359,7 +362,7 @@ public class FormsTests
         Assert.True(dataForm.Equal(clone));
         Assert.Same(dataForm.Parent, clone.Parent);
         Assert.NotSame(column.FilterColumns, clone.Columns[0].FilterColumns);
-        Assert.Equal(("o1", 1), (clone.Columns[0].Orders[0].Code, clone.Rules.Count));
+        Assert.Equal(("o1", 1, 4), (clone.Columns[0].Orders[0].Code, clone.Rules.Count, clone.Columns[0].Decimals));
         clone.Columns[0].DataTableColumn.TextLength = 20;
         Assert.False(dataForm.Equal(clone));
         var other = dataForm.Clone(true);
@@ -394,6 +397,7 @@ public class FormsTests
         Assert.True(manager.IsScenarioContextsLoaded(12, Torvadex.Torvadex.VO.Consolidation.ConsolidationScenarioType.Opened));
         Assert.Same(contexts, manager.RetrieveScenarioContexts(12, Torvadex.Torvadex.VO.Consolidation.ConsolidationScenarioType.Opened));
         Assert.False(manager.IsScenarioContextsLoaded(12, Torvadex.Torvadex.VO.Consolidation.ConsolidationScenarioType.Closed));
+        Assert.True(DataContractCopy(new FormTableManagerVO(true)).UseLazyLoadRolesDynamic);
     }
 
     [Fact]

@@ -80,6 +80,9 @@ public class ScopeAndContextTests
         copy.Insert(other);
         Assert.Equal((true, false, false), (copy.HasItem("acc", "b"), copy.HasItem("sce", "b"), copy.HasItem("tim", "a")));
         Assert.Equal(new[] { "a", "b" }, copy.Get("acc"));
+        var sent = DataContractCopy(new DataCopyVO { Source = copy, Value = 2.5m, IsPercentage = true });
+        Assert.Equal((2.5m, true), (sent.Value, sent.IsPercentage));
+        Assert.Equal(new[] { "a", "b" }, sent.Source.Get("acc"));
     }
 
     [Fact]

@@ -71,6 +71,7 @@ public class SecurityTests
         Assert.False(role.IsEqual(loaded));
         Assert.True(loaded.Context.RemoveItem("acc"));
         Assert.Null(loaded.Context.GetItem("acc"));
+        Assert.ThrowsAny<InvalidOperationException>(() => new RoleTorvadexVO { ContextXML = role.ContextXML.Substring(0, 60) }.Context);
 
         var dynamic = new RoleTorvadexVO { IsDynamic = true };
         dynamic.DynamicContext.DataTable = "owners";
