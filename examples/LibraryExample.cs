@@ -1,5 +1,5 @@
 // One short example of the libraries as a caller uses them: dotnet run examples/LibraryExample.cs
-#:project ../004_MelveRoModelDTO/MelveRo.Model.DTO.csproj
+#:project ../MelveRo.Model.DTO/MelveRo.Model.DTO.csproj
 using MelveRo.Infrastructure.Extension;
 using MelveRo.Model.DTO.FormDTO;
 using Torvadex.Torvadex.VO.Administration;

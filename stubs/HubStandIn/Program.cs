@@ -18,12 +18,12 @@ public static class Program
     /// <summary>
     /// dotnet run --project stubs/HubStandIn -- tasks.json
     /// Url, Key, Issuer and Audience are read from the gateway's own settings
-    /// (001_ClientGateway/appsettings.json and DataLoadGatewayConfig__* environment variables).
+    /// (ClientGateway/appsettings.json and DataLoadGatewayConfig__* environment variables).
     /// </summary>
     public static void Main(string[] args)
     {
         var config = new ConfigurationBuilder()
-            .AddJsonFile(Path.GetFullPath("001_ClientGateway/appsettings.json"), true)
+            .AddJsonFile(Path.GetFullPath("ClientGateway/appsettings.json"), true)
             .AddEnvironmentVariables()
             .Build()
             .GetSection("DataLoadGatewayConfig");

@@ -1,7 +1,7 @@
 namespace MelveRo.Model.DTO.LoadParameterDTO
 {
     /// <summary>
-    /// Same values as 005's ParameterSubTypeVO; stored as text "Member", "MemberID", "Attribute".
+    /// Same values as Torvadex.Torvadex.VO's ParameterSubTypeVO; stored as text "Member", "MemberID", "Attribute".
     /// </summary>
     public enum LoadParameterSubType
     {
