@@ -5,6 +5,7 @@ using System.Net.Http.Headers;
 using System.Security.Claims;
 using System.Text;
 using System.Text.Json;
+using System.Text.RegularExpressions;
 using Microsoft.AspNetCore.Http.Connections;
 using Microsoft.AspNetCore.SignalR.Client;
 using Microsoft.Azure.Cosmos;
@@ -105,7 +106,8 @@ namespace ClientGateway
 
         private string GetCleanMessage(string message)
         {
-            //Avoid send Passwords do Log
+            //Avoid send Passwords do Log: those of a REST command sit JSON-escaped inside SQLCommand
+            message = Regex.Replace(message, @"(Password\\"":\\"")(?:\\\\(?:\\\\|\\""|[^\\])|\\[^""\\]|[^\\])*(\\"")", "$1$2");
             if (message.Contains("\"DataSourcePassword\":") && message.Contains("\"SQLCommand\":"))
                 return message.Substring(0, message.IndexOf("\"DataSourcePassword\":") + 22)
                   + message.Substring(message.IndexOf("\"SQLCommand\":") - 2);

@@ -231,7 +231,8 @@ public class GatewayTests
     [Fact]
     public async Task G13_PasswordsNeverReachTheLog()
     {
-        var (received, log) = await RunProgram(new Dictionary<string, string>(), Task("POSTGRES", "ACK", password: "pw-never-logged"), Task("POSTGRES", "SELECT * FROM missing_table", password: "pw-never-logged"));
+        var rest = new { Url = "http://127.0.0.1:1/", RequestMethod = "GET", AuthenticateType = "BASIC", UserName = "api", Password = "pw-never-logged\"!", oAuthTokenRequestPassword = "pw-never-logged" };
+        var (received, log) = await RunProgram(new Dictionary<string, string>(), Task("POSTGRES", "ACK", password: "pw-never-logged"), Task("POSTGRES", "SELECT * FROM missing_table", password: "pw-never-logged"), Task("REST", Newtonsoft.Json.JsonConvert.SerializeObject(rest)));
 
         Assert.Contains("pw-never-logged", received[1].Json);
         Assert.Contains("\"DataSourcePassword\":\"\",\"SQLCommand\":\"ACK\"", log);

@@ -52,6 +52,7 @@ public class DataLoadTests
 
         Assert.Equal(("greater than or equal to", ">="), (DataLoadFactParameterVO.DataLoadFactComparatorTypeToString(DataLoadFactComparatorType.GreaterOrEqualThan), DataLoadFactParameterVO.DataLoadFactComparatorTypeToComparatorString(DataLoadFactComparatorType.GreaterOrEqualThan)));
         Assert.Equal(("EXCEL", "Query"), (DataLoadVO.DataLoadSourceTypeToString(DataLoadSourceType.EXCEL), DataLoadVO.DataLoadLoadTypeToString(DataLoadLoadType.Query)));
+        Assert.Equal("CSV", DataLoadVO.DataLoadSourceTypeToString(DataLoadSourceType.CSV));
     }
 
     [Fact]

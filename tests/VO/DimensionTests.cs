@@ -45,5 +45,8 @@ public class DimensionTests
             roots.AddMember(new MemberVO { Id = id });
         roots.ReplaceMember("1", "9");
         Assert.Equal(new[] { "9", "2", "3" }, roots.GetMembersRootID());
+        roots.ClearMembers();
+        roots.AddMember(new MemberVO { Id = "4" });
+        Assert.Equal(new[] { "4" }, roots.MembersAll.Select(member => member.Id));
     }
 }

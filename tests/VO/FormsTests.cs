@@ -66,6 +66,9 @@ public class FormsTests
         drill.RemoveView(0);
         drill.GetViewTextData(0, out var text, out _);
         Assert.Equal(("X", "x", true), (text, drill.GetViewTag(0), drill.CanDrillView(0)));
+        var drills = new FormDrillCollectionVO();
+        drills.Add(drill);
+        Assert.Equal("x", DataContractCopy(drills)[0].GetViewTag(0));
         Assert.Equal(new[] { FormDrillActionType.Up, FormDrillActionType.DriversValues, FormDrillActionType.None }, new[] { "U", FormDrillVO.DrillActionTypeToString(FormDrillActionType.DriversValues), "?" }.Select(FormDrillVO.DrillActionTypeFromString));
     }
 
@@ -131,6 +134,18 @@ public class FormsTests
         Assert.Equal((3, 9, 7), (ragged.CountColumns, ragged.Count, ragged.ToArray().Length));
         ragged.RemoveRow(2);
         Assert.Equal((2, 4, 4), (ragged.CountColumns, ragged.Count, ragged.ToArray().Length));
+        ragged.Add(2, 0, 0);
+        Assert.Equal(2, ragged.ToArray()[0].Value);
+        ragged.SetCell(0, 0, new FormTableCellVO(ragged, 0, 0) { Value = 3 });
+        Assert.Equal(3, ragged.ToArray()[0].Value);
+        ragged.Add(4, 1, 3);
+        Assert.Equal(new decimal?[] { 3, 1, null, null, 20, 1, null, 4 }, ragged.Select(cell => cell?.Value));
+        Assert.True(ragged.RemoveColumn(1) && ragged.RemoveColumn(2));
+        Assert.Equal(new decimal?[] { 3, null, 20, null }, ragged.Select(cell => cell?.Value));
+        var lookup = FormTables.Page(cube, members).Cells;
+        lookup.Add(null, 2, 1);
+        lookup.SetCell(2, 1, lookup[2, 0]);
+        Assert.Null(lookup.GetCell(new Dictionary<string, string> { ["acc"] = "[Account].[Main].[&9]" }));
 
         // P > (A > A1, B), with A expanded.
         var top = new FormTableDimensionMemberCollectionVO();
@@ -144,6 +159,16 @@ public class FormsTests
         Assert.Equal(1, p.Members.getLevelMaxExpanded());
         Assert.NotNull(top.getMemberById("A1"));
         Assert.Same(top.getMember("A1"), top.getMemberById("A1"));
+        var byCube = new FormTableDimensionMemberCollectionVO();
+        byCube.Add("Q", "Q", "Q").CubeId = "1";
+        Assert.Null(byCube.getMemberByCubeId("2"));
+        var r = byCube.Add("R", "R", "R");
+        r.CubeId = "2";
+        Assert.Same(r, byCube.getMemberByCubeId("2"));
+        var r1 = r.Members.Add("R1", "R1", "R1");
+        r1.Members.Add("R11", "R11", "R11");
+        r.Members.expandMember(r1);
+        Assert.Equal(2, r.Members.CountTotalMembersExpanded);
 
         var root = new FormTableNodeVO { Dimension = 1, DimensionName = "Account", Level = 0, LevelCaption = "Total", Expanded = true, ColSpan = 1 };
         var child = root.add();

@@ -71,6 +71,10 @@ public class FormulaTests
         tuple.Add(account, null, formula.LeftMember.GetMember(0), true);
         tuple.Add(cube.getScenarioDimension(), null, cube.getScenarioDimension().MembersAll[0], true);
         Assert.Equal("([Main].[&4].DATAMEMBER,[Scenario].[Scenario].[&1].DATAMEMBER)", Flat(tuple.GetTextHighLevel(cube)));
+        var round = new FormulaSpecialItemRoundVO(block) { Type = FormulaSpecialItemRoundType.Round, Precision = 2 };
+        round.Block = new FormulaSpecialBlockVO(round);
+        round.Block.Add(Member(round.Block, account, null, formula.LeftMember.GetMember(0)));
+        Assert.Equal("Round(( [Main].[&4] ),2)", Flat(round.GetTextHighLevel(cube)));
         Assert.Equal(new[] { "[2,27]", "( [2,27] / 100 )", "AB3", "R[2]C[27]" },
             new[] { (FormulaSpecialItemReferenceType.Numeric, false), (FormulaSpecialItemReferenceType.Numeric, true), (FormulaSpecialItemReferenceType.ExcelA1, false), (FormulaSpecialItemReferenceType.ExcelR1C1, false) }
                 .Select(reference => Flat(new FormulaSpecialItemReferenceVO(block, 2, 27, reference.Item1, reference.Item2).GetTextHighLevel(cube))));
@@ -174,7 +178,9 @@ public class FormulaTests
         iif.FalseStatement.Add(Member(iif.FalseStatement, account, null, members["Rent"]));
         block.Add(new FormulaSpecialItemOperatorVO(block, FormulaSpecialItemOperatorType.Division));
         block.Add(iif);
+        formula.AllowPersistZero = true;
         var clone = formula.Clone();
+        Assert.True(clone.AllowPersistZero);
 
         block.MinifyContent();
         Assert.Equal("( [Account].[Main].[&2] * 2 ) + [Account].[Main].[&3] / ( [Account].[Main].[&6] )", Flat(block.GetFormulaText(cube)));
@@ -355,6 +361,12 @@ public class FormulaTests
         var context = Assert.Single(formula.CreateContext(cube));
         Assert.Equal(("acc", "[Account].[Main].[Total].[Revenue].[Sales]"), (context.Key, Assert.Single(context.Value)));
         Assert.Equal((true, true, false, false, false), (formula.Block.HasBlock, formula.Block.HasOperatorPlus, formula.Block.HasOperatorMinus, formula.Block.HasConditional, formula.Block.HasOnlyNumbers));
+        var wholeAccount = new FormulaSpecialItemMemberVO(formula.Block);
+        wholeAccount.Add(account);
+        Assert.False(wholeAccount.IsParentLeftMember);
+        formula.LeftMember.Replace(0, cube.getTimeDimension(), members["2026"]);
+        var replaced = Assert.Single(formula.LeftMember.CreateContext());
+        Assert.Equal(("tim", "[Time].[Time].[2026]"), (replaced.Key, replaced.Value));
     }
 }
 

@@ -51,6 +51,7 @@ public class SecurityTests
         user.setGroups(new List<GroupVO> { new(7, "Planners") { ApplicationCode = 12, Features = new List<FeatureVO> { new(31, UserProfileType.Analyst), new(32, UserProfileType.Admin) } } });
         user.Features = new List<FeatureVO> { new(30) };
         Assert.Equal((true, true, false, false), (user.CanAccessFeature((FeatureType)30), user.CanAccessFeature((FeatureType)31), user.CanAccessFeature((FeatureType)32), user.CanAccessFeature((FeatureType)33)));
+        Assert.Equal((false, false), (new UserVO().CanAccessFeature((FeatureType)30), new UserVO { Features = new List<FeatureVO> { new(30) } }.CanAccessFeature((FeatureType)31)));
         Assert.True(user.HasPermission(objectTypes.FORM, permissionTypes.READ_WRITE, 5));
         Assert.False(user.HasPermission(objectTypes.DATA_FORM, permissionTypes.READ_WRITE, 5));
     }

@@ -163,5 +163,10 @@ public class WorkflowTests
         Assert.Equal(41, cache.GetTask(12, 41).Code);
         cache.LoadTasks(13, new List<TaskVO> { new() { ApplicationCode = 12, Scenario = 2 } });
         Assert.False(cache.HasTasksLoaded(13, 2));
+
+        var rule = new TaskRuleVO { Scenario = 2 };
+        var target = new TaskRuleVO { Scenario = 1 };
+        target.copyFrom(rule);
+        Assert.Equal(new int?[] { 2, 2 }, new[] { rule.Clone().Scenario, target.Scenario });
     }
 }

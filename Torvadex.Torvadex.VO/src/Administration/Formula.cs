@@ -237,6 +237,7 @@ namespace Torvadex.Torvadex.VO.Administration
 
             formulaClone.BlockText = BlockText;
             formulaClone.ExecuteOnlyWhereHasData = ExecuteOnlyWhereHasData;
+            formulaClone.AllowPersistZero = AllowPersistZero;
             return formulaClone;
         }
 

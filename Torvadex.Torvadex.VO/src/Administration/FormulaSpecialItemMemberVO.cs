@@ -242,12 +242,12 @@ namespace Torvadex.Torvadex.VO.Administration
                     var index = GetDimensionIndex(dimension);
                     if (index == null) continue;
                     // The member in a matched slot may be null (a function or dimension-only
-                    // slot), in which case the id comparison below would dereference null.
+                    // slot); such a slot is no ancestor.
                     var localMemberIn = GetMember(index.Value);
                     var parent = member.Parent;
                     while (parent != null)
                     {
-                        if (localMemberIn.getId() == parent.getId()) return true;
+                        if (localMemberIn != null && localMemberIn.getId() == parent.getId()) return true;
                         parent = parent.Parent;
                     }
                 }
@@ -346,7 +346,8 @@ namespace Torvadex.Torvadex.VO.Administration
         /// </summary>
         void Replace(int index, DimensionVO dimension, MemberVO member, string function, string propertyName, bool dataMember)
         {
-            // The hierarchy list is not touched here, so the slot keeps its previous hierarchy.
+            // The slot keeps its hierarchy only while it stays in the same dimension.
+            if (GetDimension(index)?.getId() != dimension?.getId()) _hierarchys[index] = null;
             dimensions.Insert(index, dimension);
             dimensions.RemoveAt(index + 1);
             members.Insert(index, member);

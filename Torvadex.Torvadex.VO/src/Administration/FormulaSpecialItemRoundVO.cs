@@ -61,7 +61,7 @@ namespace Torvadex.Torvadex.VO.Administration
 
             // Readable form names the function after the type and omits precision when unset, e.g.
             // "Floor((x))" or "Round((x),2)".
-            sb.AppendFormat("{1}(({0}){2})", this.Block.GetFormulaText(cube), (this.Type == FormulaSpecialItemRoundType.Round ? "Round" : this.Type == FormulaSpecialItemRoundType.Floor ? "Floor" : "Ceiling"), (this.Precision.HasValue ? "," + this.Precision.Value : string.Empty));
+            sb.AppendFormat("{1}(({0}){2})", this.Block.GetTextHighLevel(cube), (this.Type == FormulaSpecialItemRoundType.Round ? "Round" : this.Type == FormulaSpecialItemRoundType.Floor ? "Floor" : "Ceiling"), (this.Precision.HasValue ? "," + this.Precision.Value : string.Empty));
 
             return sb.ToString();
         }

@@ -325,6 +325,7 @@ namespace Torvadex.Torvadex.VO.Administration
 		public void ClearMembers()
 		{
 			this._parentChildMembers.Clear();
+			this.Members.Clear();
 			this.MembersAllInternal = null;
 		}
 

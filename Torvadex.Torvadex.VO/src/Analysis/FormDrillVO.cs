@@ -1352,6 +1352,7 @@ namespace Torvadex.Torvadex.VO.Analysis
         /// <summary>
         /// Lista de FormDrill.
         /// </summary>
+        [DataMember]
         private List<FormDrillVO> _formDrills = new List<FormDrillVO>();
 
         #endregion

@@ -40,6 +40,8 @@ namespace Torvadex.Torvadex.VO.DataLoad
                     return "ODBC";
                 case DataLoadSourceType.EXCEL:
                     return "EXCEL";
+                case DataLoadSourceType.CSV:
+                    return "CSV";
                 default:
                     return "ODBC";
             }

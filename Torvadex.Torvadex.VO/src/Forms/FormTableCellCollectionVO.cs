@@ -99,14 +99,14 @@ namespace Torvadex.Torvadex.VO.Forms
 
         public IEnumerator<FormTableCellVO> GetEnumerator()
         {
-            // Walks the full rectangle; a row shorter than CountColumns throws out of range, and
-            // null gaps are yielded as null.
+            // Walks the full rectangle; null gaps and the missing end of a row shorter than
+            // CountColumns are yielded as null.
             for (int i = 0; i < CountRows; i++)
             {
                 List<FormTableCellVO> row = cells[i];
                 for (int j = 0; j < CountColumns; j++)
                 {
-                    yield return row[j];
+                    yield return j < row.Count ? row[j] : null;
                 }
             }
         }
@@ -133,9 +133,9 @@ namespace Torvadex.Torvadex.VO.Forms
                 ClearCache();
             }
 
-            // An existing cell at this position is replaced without its cache being cleared, since
-            // the shape is unchanged.
+            // A cell put in place of another, or of a null gap, is not yet in the cached array.
             Cells[rowIndex][columnIndex] = cell;
+            ClearCache();
 
             return cell;
         }
@@ -201,6 +201,7 @@ namespace Torvadex.Torvadex.VO.Forms
                 return false;
 
             Cells[row][column] = cell;
+            ClearCache();
             return true;
         }
 
@@ -232,7 +233,7 @@ namespace Torvadex.Torvadex.VO.Forms
             // Compares every cell's full context, so the cost grows with the cell count; the first
             // exact match wins.
             foreach (FormTableCellVO cell in this)
-                if (Equal(cell.CreateContext(true, true), context))
+                if (cell != null && Equal(cell.CreateContext(true, true), context))
                     return cell;
 
             return null;
@@ -421,10 +422,13 @@ namespace Torvadex.Torvadex.VO.Forms
 
             for (int i = 0; i < CountRows; i++)
             {
+                if (Cells[i].Count <= column)
+                    continue;
                 Cells[i].RemoveAt(column);
                 // Cells to the right shift left one slot, so their ColumnIndex drops by one.
                 for (int j = column; j < Cells[i].Count; j++)
-                    this[i, j].ColumnIndex--;
+                    if (this[i, j] != null)
+                        this[i, j].ColumnIndex--;
             }
 
             // Trailing rows left empty by the removal are dropped so CountRows does not count

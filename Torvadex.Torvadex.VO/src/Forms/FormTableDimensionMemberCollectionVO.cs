@@ -221,8 +221,7 @@ namespace Torvadex.Torvadex.VO.Forms
 
         #region Construtores
         /// <summary>
-        /// Only this constructor creates the expanded list; the other constructors leave it null,
-        /// so the expansion methods need a collection built here or deserialized.
+        /// Every constructor creates the member, expanded and id lists.
         /// </summary>
         public FormTableDimensionMemberCollectionVO()
         {
@@ -239,6 +238,7 @@ namespace Torvadex.Torvadex.VO.Forms
         {
             this.formTableDimension = formTableDimension;
             this.members = new List<FormTableDimensionMemberVO>();
+            this.membersExpanded = new List<FormTableDimensionMemberVO>();
             this._cacheMemberID = new Dictionary<string, FormTableDimensionMemberVO>();
         }
 
@@ -250,6 +250,7 @@ namespace Torvadex.Torvadex.VO.Forms
         {
             this.formTableDimensionMemberparent = formTableDimensionMemberparent;
             this.members = new List<FormTableDimensionMemberVO>();
+            this.membersExpanded = new List<FormTableDimensionMemberVO>();
             this._cacheMemberID = new Dictionary<string, FormTableDimensionMemberVO>();
         }
 
@@ -257,6 +258,7 @@ namespace Torvadex.Torvadex.VO.Forms
         {
             this.formTableCell = formTableCell;
             this.members = new List<FormTableDimensionMemberVO>();
+            this.membersExpanded = new List<FormTableDimensionMemberVO>();
             this._cacheMemberID = new Dictionary<string, FormTableDimensionMemberVO>();
         }
 
@@ -303,6 +305,7 @@ namespace Torvadex.Torvadex.VO.Forms
             member.Text = text;
             this.Members.Add(member);
             this.AddCacheMemberID(id, member);
+            this.DestroyCacheMemberCubeID();
             return member;
         }
 
@@ -314,6 +317,7 @@ namespace Torvadex.Torvadex.VO.Forms
         {
             this.Members.Add(member);
             this.AddCacheMemberID(member.Id, member);
+            this.DestroyCacheMemberCubeID();
         }
 
         public void Add(FormTableDimensionMemberCollectionVO members)
@@ -323,6 +327,7 @@ namespace Torvadex.Torvadex.VO.Forms
                 this.Members.Add(member);
                 this.AddCacheMemberID(member.Id, member);
             }
+            this.DestroyCacheMemberCubeID();
         }
 
         /// <summary>

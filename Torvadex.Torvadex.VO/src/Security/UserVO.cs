@@ -321,8 +321,8 @@ namespace Torvadex.Torvadex.VO.Security
         #region
         public bool CanAccessFeature(FeatureType type)
         {
-            // When no features have been loaded, every feature is allowed.
-            if (Features == null) return true;
+            // When no features have been loaded, no feature is allowed.
+            if (Features == null) return false;
 
             // check main features
             if (Features.Find(f => f.Code == (int)type) != null)
@@ -335,7 +335,7 @@ namespace Torvadex.Torvadex.VO.Security
             // an Analyst feature (2) but not an Admin feature (4).
             int profileLevel = UserProfileTypeToInt(UserProfileTypeFromString(this.profile));
             // check userloop group features
-            foreach (GroupVO group in this.getGroups())
+            foreach (GroupVO group in this.getGroups() ?? new List<GroupVO>())
             {
                 if (this.CurrentApplicationCode == group.ApplicationCode)
                 {
