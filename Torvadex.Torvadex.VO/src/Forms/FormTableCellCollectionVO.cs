@@ -128,12 +128,10 @@ namespace Torvadex.Torvadex.VO.Forms
             while (Cells[rowIndex].Count < columnIndex + 1)
             {
                 Cells[rowIndex].Add(null);
-                // Each padded slot widens a row, so the cached width and array are dropped at
-                // once.
-                ClearCache();
             }
 
-            // A cell put in place of another, or of a null gap, is not yet in the cached array.
+            // Padding widens the row, and a cell put in place of another, or of a null gap, is not
+            // yet in the cached array, so the cached width and array are dropped once here.
             Cells[rowIndex][columnIndex] = cell;
             ClearCache();
 
